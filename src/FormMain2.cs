@@ -1,0 +1,28 @@
+using System.Windows.Forms;
+
+namespace OccRecover
+{
+    public partial class FormMain : Form
+    {
+        #region Private fields
+
+        double X1Value = 0;
+        double X2Value = 0;
+        /// <summary>
+        /// Shift state is tracked by dataGrid's key events and read by the cell click handler to
+        /// tell a start click from an end click.
+        /// </summary>
+        bool InhibitHeaderChange = false; // selecting a file sets it false, the integrity check sets it true
+        string OriginalFormTitle;
+        bool ShiftKeyDown = false;
+
+        /// <summary>
+        /// TimeStampDialog is replaced on each time-stamp request, and its TimeInc is read by both
+        /// integrity checks.
+        /// </summary>
+        string PlotTitle;
+        TimeStampForm TimeStampDialog;
+
+        #endregion
+    }
+}
