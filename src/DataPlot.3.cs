@@ -193,6 +193,80 @@ namespace OccRecover
             if (OldText != maxEventTextBox.Text) BtnFinalReport.Enabled=false;
         }
 
+        /// <summary>
+        /// Asks the running search or fit to stop; the loops poll UserCanceledMaxFOMcalc.
+        /// </summary>
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            UserCanceledMaxFOMcalc = true;
+        }
+
+        /// <summary>
+        /// Reads the minimum transition readings (0 or more) and keeps the maximum at or above it.
+        /// </summary>
+        private void minTransitionTextBox_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                MinTranReadings = int.Parse(minTransitionTextBox.Text);
+            }
+            catch
+            {
+                MinTranReadings = 0;
+            }
+            finally
+            {
+                if (MinTranReadings < 0)
+                {
+                    MinTranReadings = 0;
+                }
+                minTransitionTextBox.Text = MinTranReadings.ToString();
+                if (MaxTranReadings < MinTranReadings)
+                {
+                    MaxTranReadings = MinTranReadings;
+                    maxTransitionTextBox.Text = MaxTranReadings.ToString();
+                }
+            }
+            if (OldText != minTransitionTextBox.Text) BtnFinalReport.Enabled = false;
+        }
+
+        /// <summary>
+        /// Reads the maximum transition readings, never below 0 or below the minimum.
+        /// </summary>
+        private void maxTransitionTextBox_Leave(object sender, EventArgs e)
+        {
+            try
+            {
+                MaxTranReadings = int.Parse(maxTransitionTextBox.Text);
+            }
+            catch
+            {
+                MaxTranReadings = 0;
+            }
+            finally
+            {
+                if (MaxTranReadings < 0)
+                {
+                    MaxTranReadings = 0;
+                }
+                if (MaxTranReadings < MinTranReadings)
+                {
+                    MaxTranReadings = MinTranReadings;
+                }
+                maxTransitionTextBox.Text = MaxTranReadings.ToString();
+            }
+            if (OldText != maxTransitionTextBox.Text) BtnFinalReport.Enabled = false;
+        }
+
+        /// <summary>
+        /// Tells the running loops that the window is closing and saves the display settings.
+        /// </summary>
+        private void DataPlot_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            UserClosedForm = true;
+            SaveStickySettings();
+        }
+
         private void WingSizeTextBox_Leave(object sender, EventArgs e)
         {
             try
@@ -293,6 +367,8 @@ namespace OccRecover
                 }
                 RunState = State.Idle;  // all done
             }
+            // Manual operation has its own D and R buttons for the fractional fits.
+            if (cbxFracTransitions.Checked && !CbxManualOperation.Checked) DoFractionalDandRfits();
             calcMaxFOMbutton.Enabled = true;
             BtnMagDropCalculator.Enabled = true;
             btnPlotColorSelection.Enabled=true;

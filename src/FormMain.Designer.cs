@@ -33,6 +33,7 @@ namespace OccRecover
             this.selectFileButton = new System.Windows.Forms.Button();
             this.dataGrid = new System.Windows.Forms.DataGridView();
             this.getDataButton = new System.Windows.Forms.Button();
+            this.btnAnalyzeNoise = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -96,6 +97,7 @@ namespace OccRecover
             this.dataGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGrid_KeyDown);
             this.dataGrid.RowHeaderMouseClick += new System.Windows.Forms.DataGridViewCellMouseEventHandler(this.dataGrid_RowHeaderMouseClick);
             this.dataGrid.KeyUp += new System.Windows.Forms.KeyEventHandler(this.dataGrid_KeyUp);
+            this.dataGrid.MouseClick += new System.Windows.Forms.MouseEventHandler(this.dataGrid_MouseClick);
             // 
             // getDataButton
             // 
@@ -107,6 +109,17 @@ namespace OccRecover
             this.getDataButton.Text = "Analyze Selected Data";
             this.getDataButton.UseVisualStyleBackColor = true;
             this.getDataButton.Click += new System.EventHandler(this.analyzeDataButton_Click);
+            // 
+            // btnAnalyzeNoise
+            // 
+            this.btnAnalyzeNoise.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.btnAnalyzeNoise.Location = new System.Drawing.Point(540, 28);
+            this.btnAnalyzeNoise.Name = "btnAnalyzeNoise";
+            this.btnAnalyzeNoise.Size = new System.Drawing.Size(100, 23);
+            this.btnAnalyzeNoise.TabIndex = 27;
+            this.btnAnalyzeNoise.Text = "Analyze Noise";
+            this.btnAnalyzeNoise.UseVisualStyleBackColor = true;
+            this.btnAnalyzeNoise.Click += new System.EventHandler(this.btnAnalyzeNoise_Click);
             // 
             // label1
             // 
@@ -394,6 +407,7 @@ namespace OccRecover
             this.Controls.Add(this.label3);
             this.Controls.Add(this.label2);
             this.Controls.Add(this.label1);
+            this.Controls.Add(this.btnAnalyzeNoise);
             this.Controls.Add(this.getDataButton);
             this.Controls.Add(this.dataGrid);
             this.Controls.Add(this.selectFileButton);
@@ -423,6 +437,7 @@ namespace OccRecover
         private System.Windows.Forms.Button selectFileButton;
         private System.Windows.Forms.DataGridView dataGrid;
         private System.Windows.Forms.Button getDataButton;
+        private System.Windows.Forms.Button btnAnalyzeNoise;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label3;

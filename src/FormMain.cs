@@ -177,6 +177,18 @@ namespace OccRecover
         }
 
         /// <summary>
+        /// Mono's DataGridView raises no RowHeaderMouseClick, so a click that hits a row header is
+        /// handed on to dataGrid_RowHeaderMouseClick here. Where the event is raised as well, the
+        /// second call only sets the same names again.
+        /// </summary>
+        void dataGrid_MouseClick(object sender, MouseEventArgs e)
+        {
+            DataGridView.HitTestInfo hit = dataGrid.HitTest(e.X, e.Y);
+            if (hit.Type == DataGridViewHitTestType.RowHeader)
+                dataGrid_RowHeaderMouseClick(sender, new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
+        }
+
+        /// <summary>
         /// Reads the selected column (y) and column 0 (x) over the selected rows. It returns false,
         /// with placeholder one-element arrays, if the selection or the x spacing is unusable.
         /// </summary>
@@ -467,7 +479,7 @@ namespace OccRecover
             double completeTotalSeconds = 0;
             int rowErrorCounter = -1;
 
-            int row, col;
+            int row;
             bool SeRsQuitNow = false;
             bool hmsRowFound = false;
 
@@ -617,7 +629,7 @@ namespace OccRecover
                             {
                                 for (int markRow = segmentRow; markRow <= segmentRow + offsetList[k + 1]; markRow++)
                                 {
-                                    for (col = 0; col <= SecondsCol; col++)
+                                    for (int col = 0; col <= SecondsCol; col++)
                                         dataGrid.Rows[markRow].Cells[col].Style.BackColor = Color.Red;
                                 }
                             }
@@ -684,7 +696,7 @@ namespace OccRecover
                         if (countedOKs[workerIdx] != tempCounter)
                         {
                             integrityResult = false;
-                            for (col = 0; col <= SecondsCol; col++)
+                            for (int col = 0; col <= SecondsCol; col++)
                                 dataGrid.Rows[row].Cells[col].Style.BackColor = Color.Red;
                         }
                         // Reaching a count of 1 ends the run, so the expected count resets for the
@@ -1268,7 +1280,7 @@ namespace OccRecover
 
         private void magDropCalculatorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            MainFormMagDropCalculator MagDrop = new MainFormMagDropCalculator();
+            MagDropCalculator MagDrop = new MagDropCalculator();
             MagDrop.ShowDialog();
             MagDrop.Dispose();
         }

@@ -1,38 +1,5 @@
 namespace OccRecover.Properties {
-    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "9.0.0.0")]
-    internal sealed class Settings : global::System.Configuration.ApplicationSettingsBase {
-        
-        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
-        
-        public static Settings Default {
-            get {
-                return defaultInstance;
-            }
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("740, 500")]
-        public global::System.Drawing.Size occularSize {
-            get {
-                return ((global::System.Drawing.Size)(this["occularSize"]));
-            }
-            set {
-                this["occularSize"] = value;
-            }
-        }
-        
-        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
-        [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
-        public global::System.Drawing.Point occularLocation {
-            get {
-                return ((global::System.Drawing.Point)(this["occularLocation"]));
-            }
-            set {
-                this["occularLocation"] = value;
-            }
-        }
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]

@@ -6,7 +6,6 @@ namespace OccRecover.Properties
     {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("0, 0")]
         public global::System.Drawing.Point occularLocation
         {
@@ -24,7 +23,6 @@ namespace OccRecover.Properties
 
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
-        [global::System.Diagnostics.DebuggerStepThroughAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("950, 600")]
         public global::System.Drawing.Size occularSize
         {
