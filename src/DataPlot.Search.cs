@@ -91,6 +91,9 @@ namespace OccRecover
             }
             SolutionColor = JudgeSolutionRow(RowOfMaxFOM, lastSizeSearched);
             dg2.Rows[RowOfMaxFOM].DefaultCellStyle.BackColor = SolutionColor;
+            // The row stays in its colour when PlotFOMrow selects it.
+            dg2.Rows[RowOfMaxFOM].DefaultCellStyle.SelectionBackColor = SolutionColor;
+            dg2.Rows[RowOfMaxFOM].DefaultCellStyle.SelectionForeColor = Color.Black;
 
             if (DoingNoiseAnalysis)
             {
