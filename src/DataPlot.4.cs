@@ -525,27 +525,25 @@ namespace OccRecover
       int idx, guardEnd, useCount;
       // The guard band is capped at a tenth of the count. It trims that many samples from each end
       // of the collected list before averaging.
-      if (GuardBand > baselineIndex / 10)
+      if (GuardBand > eventIndex / 10)
       {
-        guardEnd = baselineIndex / 10;
-        idx = baselineIndex / 10;
+        guardEnd = eventIndex / 10;
+        idx = eventIndex / 10;
         // The count that is averaged may be zero or negative for short lists. In that case the
         // average becomes the placeholder 0.1 and is not written back below.
-        useCount = baselineIndex - guardEnd - idx;
+        useCount = eventIndex - guardEnd - idx;
       }
       else
       {
         guardEnd = GuardBand;
         idx = GuardBand;
-        useCount = baselineIndex - guardEnd - idx;
+        useCount = eventIndex - guardEnd - idx;
       }
-      // The loop runs up to baselineIndex but reads eventY. The two lists are filled separately in
-      // ExtractSolutionAndNoiseArrays.
-      for (i = guardEnd; i < baselineIndex - idx; i++) buf += eventY[i];
+      for (i = guardEnd; i < eventIndex - idx; i++) buf += eventY[i];
       if (useCount > 0) buf /= useCount;
       else buf = 0.1;
       double eventSumSq = 0;
-      for (i = guardEnd; i < baselineIndex - idx; i++) eventSumSq += (eventY[i] - buf) * (eventY[i] - buf);
+      for (i = guardEnd; i < eventIndex - idx; i++) eventSumSq += (eventY[i] - buf) * (eventY[i] - buf);
       double sigmaA = 0;
       if (useCount > 1)
       {
@@ -694,8 +692,11 @@ namespace OccRecover
         else if (y < a * adelta)
         {
           eventY[eventIndex++] = MyYdata[i];
+          // A step edge has no transition points, so the event itself ends the left wing and
+          // lets the next baseline point start the right one.
+          if (leftWingAlive) rightIndexOfLeftWing = i - 1;
           leftWingAlive = false;
-          rightWingAlive = false;
+          rightWingAlive = true;
         }
         else
         {

@@ -168,6 +168,8 @@ namespace OccRecover
                 DurBar = (Percentile(goodDur, 84.13) - Percentile(goodDur, 15.87)) / 2.0;
                 DropBar = (Percentile(goodDrop, 84.13) - Percentile(goodDrop, 15.87)) / 2.0;
             }
+            // The SNR of the solution the noise was added to, with the sigma the trials used.
+            SolutionSNR = (SolutionB - SolutionA) / (2.0 * SigmaB);
             Conlevel = CalcConLevel(SolutionSNR, SolutionEvent);
             labelDetectabilityPercentage.Text = "Detectability: " + Conlevel;
 

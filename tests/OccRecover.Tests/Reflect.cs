@@ -1,6 +1,9 @@
 using System;
 using System.Reflection;
 
+// The forms share Mono's one Windows Forms thread state, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OccRecover.Tests
 {
     /// <summary>
