@@ -100,7 +100,7 @@ namespace OccRecover.Tests
         }
 
         [Fact]
-        public void AnEventAtTheLeftEdgeLeavesItsDCellsEmpty()
+        public void AnEventAtAnEdgeLeavesThatEdgesCellsEmpty()
         {
             DataPlot plot = Analysis.Open(Analysis.LightCurve(0, 40));
             Reflect.Get<RadioButton>(plot, "rbtnAtLeftEdge").Checked = true;
@@ -110,6 +110,30 @@ namespace OccRecover.Tests
             Assert.Null(Analysis.Cell(plot, best, 3));
             Assert.InRange((double)Analysis.Cell(plot, best, 4), 38.5, 40.5);
             Assert.Equal(0.0, Reflect.Get<double>(plot, "SolutionD"));
+            plot.Dispose();
+
+            plot = Analysis.Open(Analysis.LightCurve(560, 600));
+            Reflect.Get<RadioButton>(plot, "rbtnAtRightEdge").Checked = true;
+            Analysis.Search(plot, 30, 50);
+            best = Reflect.Get<int>(plot, "RowOfMaxFOM");
+            Assert.Null(Analysis.Cell(plot, best, 4));
+            Assert.InRange((double)Analysis.Cell(plot, best, 3), 558.5, 560.5);
+            Assert.Equal(599.0, Reflect.Get<double>(plot, "SolutionR"));
+            plot.Dispose();
+        }
+
+        [Fact]
+        public void ClosingTheWindowStopsTheSearch()
+        {
+            DataPlot plot = Analysis.Open(Analysis.LightCurve(300, 340));
+            Timer closer = new Timer();
+            closer.Interval = 50;
+            closer.Tick += delegate { closer.Stop(); plot.Close(); };
+            closer.Start();
+            Analysis.Search(plot, 1, 500);
+
+            Assert.True(Reflect.Get<bool>(plot, "UserClosedForm"));
+            Assert.True(Analysis.Table(plot).Rows.Count < 500);
             plot.Dispose();
         }
 
