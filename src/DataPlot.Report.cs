@@ -21,8 +21,8 @@ namespace OccRecover
         private void RecordNoiseTrial(int row)
         {
             DataGridViewCellCollection cells = dg2.Rows[row].Cells;
-            double d = SolutionIsAtLeftEdge ? MyXdata[0] : (double)cells[3].Value;
-            double r = SolutionIsAtRightEdge ? MyXdata[MyXdata.Length - 1] : (double)cells[4].Value;
+            double d = RowD(row);
+            double r = RowR(row);
             double dur = r - d;
             double b = (double)cells[14].Value;
             double a = (double)cells[15].Value;

@@ -171,8 +171,8 @@ namespace OccRecover
             SolutionDtran = (int)cells[1].Value;
             SolutionRtran = (int)cells[2].Value;
             SolutionTran = Math.Max(SolutionDtran, SolutionRtran);
-            SolutionD = SolutionIsAtLeftEdge ? MyXdata[0] : (double)cells[3].Value;
-            SolutionR = SolutionIsAtRightEdge ? MyXdata[MyXdata.Length - 1] : (double)cells[4].Value;
+            SolutionD = RowD(row);
+            SolutionR = RowR(row);
             SolutionMaxFOM = (double)cells[9].Value;
             SolutionTstat = (double)cells[10].Value;
             SolutionMagDrop = (double)cells[13].Value;
@@ -188,6 +188,25 @@ namespace OccRecover
             SolutionSigmaB = SigmaB;
             if (RunState != State.SearchingForAsymIntTranR) CurrentIntTranD = SolutionDtran;
             if (RunState != State.SearchingForAsymIntTranD) CurrentIntTranR = SolutionRtran;
+        }
+
+        /// <summary>
+        /// The D of a dg2 row: an empty D cell marks an event pinned at the left edge, whose D is
+        /// the start of the data.
+        /// </summary>
+        private double RowD(int row)
+        {
+            object d = dg2.Rows[row].Cells[3].Value;
+            return d == null ? MyXdata[0] : (double)d;
+        }
+
+        /// <summary>
+        /// The R of a dg2 row: an empty R cell marks an event pinned at the right edge.
+        /// </summary>
+        private double RowR(int row)
+        {
+            object r = dg2.Rows[row].Cells[4].Value;
+            return r == null ? MyXdata[MyXdata.Length - 1] : (double)r;
         }
 
         /// <summary>
@@ -213,8 +232,8 @@ namespace OccRecover
             // The model is laid out as ExtractSolutionAndNoiseArrays lays out the ideal trace.
             bool atLeftEdge = cells[3].Value == null;
             bool atRightEdge = cells[4].Value == null;
-            double d = atLeftEdge ? MyXdata[0] : (double)cells[3].Value;
-            double r = atRightEdge ? MyXdata[MyXdata.Length - 1] : (double)cells[4].Value;
+            double d = RowD(row);
+            double r = RowR(row);
             bool fractional = DfractTransition > 0 || RfractTransition > 0;
             PLC.SetA = (double)cells[15].Value;
             PLC.SetB = (double)cells[14].Value;
