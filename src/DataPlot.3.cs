@@ -296,7 +296,7 @@ namespace OccRecover
         //
         //*********************************************************************
 
-        private double MagDrop(double bStar, double bAst)
+        internal static double MagDrop(double bStar, double bAst)
         {
             // Negative brightnesses are raised to 0.1 so that Log10 stays defined. Zero is not
             // caught and gives an infinite drop.

@@ -859,7 +859,7 @@ namespace OccRecover
       TbxLimMag.Text = LimitingMag.ToString("0.00");
       if (tempD != MagDropInUse) BtnFinalReport.Enabled = false;
     }
-    private double CumStarAstMag(double starMag, double astMag)
+    internal static double CumStarAstMag(double starMag, double astMag)
     {
       // Magnitudes are turned into relative intensities, summed, and turned back. For example, two
       // objects of magnitude 10 combine to about 9.25.

@@ -57,16 +57,16 @@ namespace OccRecover
                     // An event pinned at an edge has no D (or R) of its own: the duration runs to
                     // the end of the data and the D (or R) cells stay empty, which is how
                     // SeparateSolutionFromNoise recognises it.
-                    if (rbtnAtLeftEdge.Checked) d = MyXdata[0];
-                    if (rbtnAtRightEdge.Checked) r = MyXdata[MyXdata.Length - 1];
+                    if (SolutionIsAtLeftEdge) d = MyXdata[0];
+                    if (SolutionIsAtRightEdge) r = MyXdata[MyXdata.Length - 1];
                     UpdateFOMbarData(row, d, r);
-                    if (rbtnAtLeftEdge.Checked)
+                    if (SolutionIsAtLeftEdge)
                     {
                         cells[3].Value = null;
                         cells[6].Value = null;
                         cells[17].Value = null;
                     }
-                    if (rbtnAtRightEdge.Checked)
+                    if (SolutionIsAtRightEdge)
                     {
                         cells[4].Value = null;
                         cells[7].Value = null;

@@ -21,8 +21,9 @@ namespace OccRecover
         }
 
         /// <summary>
-        /// Computes log10(baseline / event) / log10(2.512), e.g. 100 and 10 give 2.50. Shows a
-        /// message and returns false when a brightness is missing, non-numeric or not positive.
+        /// Computes the drop as the analysis window does (DataPlot.MagDrop), e.g. 100 and 10 give
+        /// 2.50. Shows a message and returns false when a brightness is missing, non-numeric or not
+        /// positive.
         /// </summary>
         private bool CalcDrop(out double drop)
         {
@@ -35,7 +36,7 @@ namespace OccRecover
                 MessageBox.Show("Baseline and event brightness must both be positive numbers.", "Drop Calculator", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            drop = Math.Log10(baseline / eventLevel) / Math.Log10(2.512);
+            drop = DataPlot.MagDrop(baseline, eventLevel);
             lblDrop.Text = drop.ToString("0.00");
             return true;
         }

@@ -99,8 +99,7 @@ namespace OccRecover
         /// </summary>
         private double MagDrop(double starMag, double astMag)
         {
-            double intens = Math.Pow(2.512, -starMag) + Math.Pow(2.512, -astMag);
-            return astMag - (-Math.Log10(intens) / Math.Log10(2.512));
+            return astMag - DataPlot.CumStarAstMag(starMag, astMag);
         }
 
         /// <summary>
