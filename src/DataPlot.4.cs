@@ -938,17 +938,19 @@ namespace OccRecover
       SaveFileDialog.DefaultExt = "png";
       if (SaveFileDialog.ShowDialog() == DialogResult.OK)
       {
-        ActiveForm.AllowTransparency = false;
-        ActiveForm.Refresh();
+        // Under Mono, ActiveForm is null once the save dialog has closed: the window copied is
+        // this form, whose button was pressed.
+        this.AllowTransparency = false;
+        this.Refresh();
         // The form is given time to repaint before the screen copy. TickCount is expected to be
         // decremented elsewhere while events are pumped.
         TickCount = 2;
         while (TickCount > 0) Application.DoEvents();
-        Bitmap image = new Bitmap(ActiveForm.Size.Width, ActiveForm.Size.Height);
+        Bitmap image = new Bitmap(this.Size.Width, this.Size.Height);
         using (Graphics g = Graphics.FromImage((Image)image))
         {
           // The image is copied from the screen, so anything covering the window is captured too.
-          g.CopyFromScreen(ActiveForm.Location.X, ActiveForm.Location.Y, 0, 0, image.Size);
+          g.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, image.Size);
           try
           {
             image.Save(SaveFileDialog.FileName, System.Drawing.Imaging.ImageFormat.Png);

@@ -192,7 +192,9 @@ namespace OccRecover
             SaveFileDialog.DefaultExt = "png";
             if (SaveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                                Form.ActiveForm.Refresh();
+                                // Under Mono, Form.ActiveForm is null once the save dialog has
+                                // closed: the window copied is this form, whose button was pressed.
+                                this.Refresh();
                                 TickCount = 2;
                                 // Wait at least one Timer tick (500 ms interval) so the repaint
                                 // finishes before the screen grab; Timer_Tick decrements TickCount
@@ -206,12 +208,12 @@ namespace OccRecover
                 // Captures the whole window including its border, taken from screen pixels, so
                 // anything overlapping the form is captured too.
                 System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(
-                                            Form.ActiveForm.Size.Width,
-                                            Form.ActiveForm.Size.Height);
+                                            this.Size.Width,
+                                            this.Size.Height);
                 using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp))
                 {
-                g.CopyFromScreen(Form.ActiveForm.Location.X,
-                                 Form.ActiveForm.Location.Y,
+                g.CopyFromScreen(this.Location.X,
+                                 this.Location.Y,
                                  0, 0, bmp.Size);
 
 
