@@ -1135,6 +1135,9 @@ namespace OccRecover
         /// </summary>
         void dataGrid_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
+            // Under Mono the grid misses the Shift KeyDown right after its scroll bar was used, so
+            // the Shift key held at the click counts as well.
+            ShiftKeyDown |= (ModifierKeys & Keys.Shift) == Keys.Shift;
             if ((e.Button == MouseButtons.Left) && !ShiftKeyDown)
             {
                 if (e.ColumnIndex < 1)

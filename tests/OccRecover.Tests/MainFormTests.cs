@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -69,6 +70,37 @@ namespace OccRecover.Tests
             Assert.Equal("03:25:11.980", Analysis.Cell(plot, best, 6));
             Assert.Equal("03:25:13.580", Analysis.Cell(plot, best, 7));
             plot.Dispose();
+            main.Dispose();
+        }
+
+        [Fact]
+        public void ShiftHeldAtTheClickSetsTheEndCellThoughTheGridMissedTheKey()
+        {
+            FormMain main = LoadedMainWindow();
+            DataGridView grid = Reflect.Get<DataGridView>(main, "dataGrid");
+            Action<int, int> click = (column, row) => Reflect.Call(main, "dataGrid_CellMouseClick", grid,
+                new DataGridViewCellMouseEventArgs(column, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            click(4, 1);
+            click(0, 5);
+            Assert.Equal("col 4 row 1", Reflect.Get<Label>(main, "label1").Text);
+            Assert.Equal("not set", Reflect.Get<Label>(main, "label2").Text);
+
+            // Shift is down in Mono's key table, as after the grid's scroll bar was used, but the
+            // grid raised no KeyDown for it.
+            object keyboard = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11")
+                .GetField("Keyboard", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(null);
+            byte[] keys = Reflect.Get<byte[]>(keyboard, "key_state_table");
+            keys[(int)Keys.ShiftKey] = 0x80;
+            try
+            {
+                click(4, 600);
+            }
+            finally
+            {
+                keys[(int)Keys.ShiftKey] = 0;
+            }
+            Assert.Equal("col 4 row 1", Reflect.Get<Label>(main, "label1").Text);
+            Assert.Equal("col 4 row 600", Reflect.Get<Label>(main, "label2").Text);
             main.Dispose();
         }
 
