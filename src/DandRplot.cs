@@ -55,9 +55,9 @@ namespace OccRecover
 
         private void DandRplot_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is cancelled and the form hidden instead, so the same instance can be shown
-            // again without being recreated.
-            e.Cancel = true;
+            // A user's close is cancelled and the form hidden instead, so the same instance can be
+            // shown again without being recreated. Other closes (program exit, shutdown) go ahead.
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             base.Hide();
         }
 

@@ -482,10 +482,10 @@ namespace OccRecover
             // limiting sigma_A is sigma_A / sqrt (number of samples in t1 event)
             LimA = SigmaA / Math.Sqrt(SolutionEvent);
 
-            // limiting magDrop = 2.512 * Log (B / limA) where B is the solution for B
+            // limiting magDrop = 2.5 * Log (B / limA) where B is the solution for B
             if (SolutionB > 0.0)
             {
-                LimDrop = 2.512 * Math.Log10(SolutionB / LimA);
+                LimDrop = 2.5 * Math.Log10(SolutionB / LimA);
                 TbxLimDrop.Text = LimDrop.ToString("0.00");
                 // limiting star mag = starMag + limiting drop
                 if (StarMag > 0 && AstMag > 0)

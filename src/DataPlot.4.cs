@@ -668,11 +668,11 @@ namespace OccRecover
       bool rightWingAlive = false;
       rightIndexOfLeftWing = 0;
       leftIndexOfRightWing = MyXdata.Length - 1;
-      // The factor makes the event test a little loose above A. Its sign flips with the sign of A,
+      // The factor makes the event test a little loose above A. For a negative A it is below 1,
       // so the test stays looser for negative levels too.
       double adelta = 1.000001;
       if (a > 0) adelta = 1.000001;
-      else adelta = -1.000001;
+      else adelta = 0.999999;
 
       for (i = startIdx; i < stopIdx; i++)
       {
@@ -818,6 +818,7 @@ namespace OccRecover
         {
           helpForm.AddLine(sr1.ReadLine());
         }
+        sr1.Close();
         helpForm.SetTitle(title);
         helpForm.BringToFront();
         helpForm.Show();
@@ -961,6 +962,7 @@ namespace OccRecover
             MessageBox.Show("Screen dump failed");
           }
         }
+        image.Dispose();
       }
     }
     private void CbxAutoFom_CheckedChanged(object sender, EventArgs e)

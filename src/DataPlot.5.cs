@@ -343,11 +343,11 @@ namespace OccRecover
                 fitTran_highVal = CurrentIntTranD + 5;
             }
             this.progressLabel.Text = " Searching for best symmetrical fractional D and R transition...";
-            // D and R variances are produced by two separate calls that differ only in the final
-            // flag. Their sum is the score being minimised.
+            // D and R variances are produced by two separate calls, each at its own edge and with
+            // the shared transition. Their sum is the score being minimised.
             this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, fitTran_lowVal, fitTran_lowVal, tfDflag);
             bestVariance = LastDvariance;
-            this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, fitTran_lowVal, fitTran_lowVal, tfRflag);
+            this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, fitTran_lowVal, fitTran_lowVal, tfRflag);
             bestVariance += LastRvariance;
             //currentIntTranD is used as a best estimate of the whole-number transition value
             testTran = fitTran_lowVal;
@@ -357,7 +357,7 @@ namespace OccRecover
             for (double i = fitTran_lowVal; i <= fitTran_highVal; i += 0.05)
             {
                 tem = this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, i, RfractTransition, tfDflag);
-                tem = this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, i, RfractTransition, tfRflag);
+                tem = this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, i, i, tfRflag);
                 sumsqrt = LastDvariance + LastRvariance;
                 varChange.Add(sumsqrt);
                 if (sumsqrt < bestVariance)
@@ -884,19 +884,21 @@ namespace OccRecover
             try
             {
                 InitializeTranTrialsOutputFile();
-                // The writer is still null if the dialog was cancelled. If an earlier run left a
-                // closed writer in the field, this check does not catch it.
+                // The writer is still null if the dialog was cancelled: the finally block below
+                // clears the field after each run.
                 if (TranTrialsOutputFile == null)
                     return; //User must have aborted file set up
                 DoTransitionMonteCarloRuns();
             }
-            catch
+            catch (Exception exc)
             {
+                MessageBox.Show(exc.Message);
             }
             finally
             {
                 if (TranTrialsOutputFile != null)
                     TranTrialsOutputFile.Close();
+                TranTrialsOutputFile = null;
                 this.RunningTranTrials = false;
             }
 

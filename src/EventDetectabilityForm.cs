@@ -227,6 +227,7 @@ namespace OccRecover
                                     MessageBox.Show("Screen dump failed");
                                 }
                 }
+                bmp.Dispose();
           }
         }
 

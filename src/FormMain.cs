@@ -320,7 +320,7 @@ namespace OccRecover
             // If no mode flag is set, the output length stays 0 and empty arrays are returned.
             int outputLength = 0;
             if (RunningAverage)
-                outputLength = length - Window + 1;
+                outputLength = Math.Max(length - Window + 1, 0);
             else if (BlockAverage)
                 outputLength = length / Window;
             else if (Sample)
@@ -342,9 +342,8 @@ namespace OccRecover
             else if (BlockAverage)
             {
                 int j = 0;
-                // The loop keeps stepping past the last full block. The length check below stops
-                // it before a partial block is read past the end of the input.
-                for (int i = 0; i < length; i += Window)
+                // Only full blocks are averaged: a partial block at the end is dropped.
+                for (int i = 0; i + Window <= length; i += Window)
                 {
                     xOutput[j] = 0;
                     yOutput[j] = 0;
@@ -506,6 +505,7 @@ namespace OccRecover
                         if (hours < previousTotalSecondsValue)
                         {
                             totalSecondsHours += 24;
+                            previousTotalSecondsValue = hours;
                         }
                         else
                         {
@@ -616,8 +616,13 @@ namespace OccRecover
             {
                 if (!cbxUseSSerrorColoring.Checked && hmsRowFound)
                 {
-                    // Mark the rows of each segment that failed the time check
-                    int segmentRow = RowStart;
+                    // Mark the rows of each segment that failed the time check, starting with the
+                    // leading rows before the first valid time when that gap is flagged
+                    int segmentRow = RowStart + offsetList[0];
+                    if (offsetSignalList[0])
+                        for (int markRow = RowStart; markRow <= segmentRow; markRow++)
+                            for (int col = 0; col <= SecondsCol; col++)
+                                dataGrid.Rows[markRow].Cells[col].Style.BackColor = Color.Red;
                     // segmentRow walks the grid by the stored gaps. Each flagged entry paints its
                     // whole gap of rows red. Only the cells from column 0 to the S column are
                     // painted.

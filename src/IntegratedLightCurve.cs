@@ -76,8 +76,8 @@ namespace OccRecover
             shapePointx [3] = disappearance+delta+tranD*delta-pc;
             
             shapePointy[0] = yMin;
-            shapePointy[1] =delta*inter*(1-(tranD/2))+yMax;
-            shapePointy[2] = delta * inter*(tranD / 2) + yMax;
+            shapePointy[1] =inter*(1-(tranD/2))+yMax;
+            shapePointy[2] = inter*(tranD / 2) + yMax;
             shapePointy[3] = yMax;
             }
             else
@@ -105,8 +105,8 @@ namespace OccRecover
 
             // The end side mirrors the start: point 4 is at yMax and point 7 is back at yMin.
             shapePointy[7] = yMin;
-            shapePointy[6] = delta * inter*(1 - (tranR / 2)) + yMax;
-            shapePointy[5] = delta * inter*(tranR / 2) + yMax;
+            shapePointy[6] = inter*(1 - (tranR / 2)) + yMax;
+            shapePointy[5] = inter*(tranR / 2) + yMax;
             shapePointy[4] = yMax;           
             }
             else

@@ -120,6 +120,29 @@ namespace OccRecover.Tests
         }
 
         [Fact]
+        public void AveragingOptionsAverageTheSelectionAndGiveNothingForTooFewRows()
+        {
+            FormMain main = new FormMain();
+            double[] x = Enumerable.Range(0, 25).Select(i => (double)i).ToArray();
+            double[] xOut = null, yOut = null;
+            object[] args = { x, x, xOut, yOut };
+            Reflect.Set(main, "Window", 10);
+            Reflect.Set(main, "BlockAverage", true);
+            Reflect.Call(main, "PostProcessSelectedData", args);
+            Assert.Equal(new[] { 4.5, 14.5 }, (double[])args[3]);
+
+            // Fewer rows than the window: no block, and no running average, can be made.
+            args = new object[] { x.Take(5).ToArray(), x.Take(5).ToArray(), null, null };
+            Reflect.Call(main, "PostProcessSelectedData", args);
+            Assert.Empty((double[])args[3]);
+            Reflect.Set(main, "BlockAverage", false);
+            Reflect.Set(main, "RunningAverage", true);
+            Reflect.Call(main, "PostProcessSelectedData", args);
+            Assert.Empty((double[])args[3]);
+            main.Dispose();
+        }
+
+        [Fact]
         public void DetectabilityLevelFollowsTheNomograms()
         {
             // Duration 4, B 100, drop 1.0: sigma 10 gives SNR 3.01, sigma 40 gives 0.75.

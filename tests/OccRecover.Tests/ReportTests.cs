@@ -47,6 +47,32 @@ namespace OccRecover.Tests
             plot.Dispose();
         }
 
+        static void EnterSearch(DataPlot plot, string minEvent, string maxEvent)
+        {
+            Reflect.Get<TextBox>(plot, "minEventTextBox").Text = minEvent;
+            Reflect.Get<TextBox>(plot, "maxEventTextBox").Text = maxEvent;
+            Analysis.Search(plot, int.Parse(minEvent), int.Parse(maxEvent));
+        }
+
+        [Fact]
+        public void UndoIdealizeRestoresTheSavedSearchAndData()
+        {
+            DataPlot plot = Analysis.Open(Analysis.LightCurve(300, 340));
+            Reflect.Get<TextBox>(plot, "wingSizeTextBox").Text = "100";
+            EnterSearch(plot, "20", "60");
+            Reflect.Get<CheckBox>(plot, "cbxShowLittleUsedButtons").Checked = true;
+            string sigmaB = Reflect.Get<TextBox>(plot, "TbxNoiseSigma").Text;
+            EnterSearch(plot, "30", "50");
+            Reflect.Call(plot, "BtnExtractSolution_Click", null, EventArgs.Empty);
+            Reflect.Call(plot, "btnRestore_Click", null, EventArgs.Empty);
+
+            Assert.Equal("20", Reflect.Get<TextBox>(plot, "minEventTextBox").Text);
+            Assert.Equal(sigmaB, Reflect.Get<TextBox>(plot, "TbxNoiseSigma").Text);
+            Assert.Equal(41, Analysis.Table(plot).Rows.Count);
+            Assert.Equal(Analysis.LightCurve(300, 340), Reflect.Get<double[]>(plot, "MyYdata"));
+            plot.Dispose();
+        }
+
         [Fact]
         public void FinalReportRunsTheTrialsAndWritesTheStatsFile()
         {

@@ -123,6 +123,22 @@ namespace OccRecover.Tests
         }
 
         [Fact]
+        public void SymmetricFractionalFitWeighsTheRampOfR()
+        {
+            // A step at D and a 6-reading ramp at R: the shared transition is not the step's.
+            double[] y = Analysis.LightCurve(300, 340);
+            for (int k = 0; k < 6; k++) y[340 + k] = 40 + (y[340 + k] - 40) * (k + 1) / 7;
+            DataPlot plot = Analysis.Open(y);
+            Reflect.Get<CheckBox>(plot, "cbxFracTransitions").Checked = true;
+            Reflect.Set(plot, "MaxTranReadings", 8);
+            Analysis.Search(plot, 20, 60);
+
+            Assert.InRange(Reflect.Get<double>(plot, "DfractTransition"), 3.0, 8.0);
+            Assert.Equal(Reflect.Get<double>(plot, "DfractTransition"), Reflect.Get<double>(plot, "RfractTransition"));
+            plot.Dispose();
+        }
+
+        [Fact]
         public void ClosingTheWindowStopsTheSearch()
         {
             DataPlot plot = Analysis.Open(Analysis.LightCurve(300, 340));
