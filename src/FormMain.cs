@@ -616,29 +616,25 @@ namespace OccRecover
             {
                 if (!cbxUseSSerrorColoring.Checked && hmsRowFound)
                 {
-                    // Mark the rows of each segment that failed the time check, starting with the
-                    // leading rows before the first valid time when that gap is flagged
-                    int segmentRow = RowStart + offsetList[0];
-                    if (offsetSignalList[0])
-                        for (int markRow = RowStart; markRow <= segmentRow; markRow++)
-                            for (int col = 0; col <= SecondsCol; col++)
-                                dataGrid.Rows[markRow].Cells[col].Style.BackColor = Color.Red;
-                    // segmentRow walks the grid by the stored gaps. Each flagged entry paints its
+                    // Mark the rows of each segment that failed the time check
+                    int segmentRow = RowStart;
+                    // segmentRow walks the grid by the stored gaps, from the first entry, whose gap
+                    // is the leading rows before the first valid time. Each flagged entry paints its
                     // whole gap of rows red. Only the cells from column 0 to the S column are
                     // painted.
-                    for (int k = 0; k < offsetList.Count - 1; k++)
+                    for (int k = 0; k < offsetList.Count; k++)
                     {
-                        if (k < offsetSignalList.Count - 1)
+                        if (k < offsetSignalList.Count)
                         {
-                            if (offsetSignalList[k + 1])
+                            if (offsetSignalList[k])
                             {
-                                for (int markRow = segmentRow; markRow <= segmentRow + offsetList[k + 1]; markRow++)
+                                for (int markRow = segmentRow; markRow <= segmentRow + offsetList[k]; markRow++)
                                 {
                                     for (int col = 0; col <= SecondsCol; col++)
                                         dataGrid.Rows[markRow].Cells[col].Style.BackColor = Color.Red;
                                 }
                             }
-                            segmentRow += offsetList[k + 1];
+                            segmentRow += offsetList[k];
                         }
                     }
                 }
