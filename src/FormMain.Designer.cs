@@ -241,7 +241,7 @@ namespace OccRecover
             this.tbxWinSize.Size = new System.Drawing.Size(39, 20);
             this.tbxWinSize.TabIndex = 15;
             this.tbxWinSize.Text = "1";
-            this.tbxWinSize.Leave += new System.EventHandler(this.textBox1_Leave);
+            this.tbxWinSize.Leave += new System.EventHandler(this.tbxWinSize_Leave);
             // 
             // groupBox1
             // 
@@ -288,7 +288,7 @@ namespace OccRecover
             this.radioButton3.TabIndex = 2;
             this.radioButton3.Text = "Running average";
             this.radioButton3.UseVisualStyleBackColor = true;
-            this.radioButton3.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton3.CheckedChanged += new System.EventHandler(this.rbtnPreprocessingMode_CheckedChanged);
             // 
             // label7
             // 
@@ -310,7 +310,7 @@ namespace OccRecover
             this.radioButton2.TabIndex = 1;
             this.radioButton2.Text = "Block average";
             this.radioButton2.UseVisualStyleBackColor = true;
-            this.radioButton2.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton2.CheckedChanged += new System.EventHandler(this.rbtnPreprocessingMode_CheckedChanged);
             // 
             // radioButton1
             // 
@@ -322,7 +322,7 @@ namespace OccRecover
             this.radioButton1.Text = "Sample data";
             this.radioButton1.UseVisualStyleBackColor = true;
             this.radioButton1.Visible = false;
-            this.radioButton1.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.radioButton1.CheckedChanged += new System.EventHandler(this.rbtnPreprocessingMode_CheckedChanged);
             // 
             // tbxTitleAdder
             // 
@@ -420,7 +420,7 @@ namespace OccRecover
             this.MinimumSize = new System.Drawing.Size(863, 567);
             this.Name = "FormMain";
             this.Text = "Occular";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OccForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormMain_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dataGrid)).EndInit();
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();

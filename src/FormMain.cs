@@ -11,7 +11,7 @@ namespace OccRecover
     {
         #region Private fields
 
-        int GxColumn = 0;
+        int XColumn = 0;
         int RowStart = -1;
         int ColStart = -1;
         int RowEnd = -1;
@@ -118,9 +118,8 @@ namespace OccRecover
                 dataGrid.Columns.Clear();
 
                 StreamReader stream = new StreamReader(openFileDialog.FileName);
-                string fileName = openFileDialog.FileName;
                 // The plot title is the file name without its folder path.
-                string[] filePathSplit = fileName.Split('\\');
+                string[] filePathSplit = openFileDialog.FileName.Split('\\');
                 PlotTitle = filePathSplit[filePathSplit.Length - 1];
                 this.Text = "File select: " + PlotTitle + "  Occular " + VersionInfo;
                 
@@ -147,11 +146,11 @@ namespace OccRecover
                 }
 
                 // Column 0 holds the x value, so it stays visible while scrolling sideways.
-                dataGrid.Columns[0].Frozen = true;
+                dataGrid.Columns[XColumn].Frozen = true;
             }
         }
 
-        void OccForm_FormClosed(object sender, FormClosedEventArgs e)
+        void FormMain_FormClosed(object sender, FormClosedEventArgs e)
         {
             Settings.Default.occularLocation = this.Location;
             Settings.Default.occularSize = this.Size;
@@ -246,9 +245,9 @@ namespace OccRecover
                 else
                     yOutput[i] = 0;
 
-                if (dataGrid.Rows[RowStart + row].Cells[GxColumn].Value != null)
+                if (dataGrid.Rows[RowStart + row].Cells[XColumn].Value != null)
                 {
-                    st = dataGrid.Rows[RowStart + row].Cells[GxColumn].Value.ToString();
+                    st = dataGrid.Rows[RowStart + row].Cells[XColumn].Value.ToString();
                     if (st != "")
                     {
                         try
@@ -291,8 +290,7 @@ namespace OccRecover
                     // The message gives the grid row index of the second value of the pair that
                     // broke the step.
                     int badRow = j + RowStart;
-                    string str = badRow.ToString();
-                    MessageBox.Show("x values lack continuity at row " + str, "Invalid data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("x values lack continuity at row " + badRow.ToString(), "Invalid data", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return false;
                 }
             }          
@@ -305,8 +303,7 @@ namespace OccRecover
         /// </summary>
         void PostProcessSelectedData(double[] xIn, double[] yIn, out double[] xOutput, out double[] yOutput)
         {
-            int tempLength = xIn.Length;
-            int length = tempLength - Offset;
+            int length = xIn.Length - Offset;
             double[] tempX;
             double[] tempY;
             tempX = new double[length];
@@ -352,8 +349,8 @@ namespace OccRecover
                         xOutput[j] += tempX[i + k];
                         yOutput[j] += tempY[i + k];
                     }
-                    xOutput[j] /= (double)(Window);
-                    yOutput[j] /= (double)(Window);
+                    xOutput[j] /= Window;
+                    yOutput[j] /= Window;
                     j++;
                     if (j >= outputLength)
                         break;
@@ -371,8 +368,8 @@ namespace OccRecover
                         xOutput[j] += tempX[i + k];
                         yOutput[j] += tempY[i + k];
                     }
-                    xOutput[j] /= (double)(Window);
-                    yOutput[j] /= (double)(Window);
+                    xOutput[j] /= Window;
+                    yOutput[j] /= Window;
                     j++;
                     if (j >= outputLength)
                         break;
@@ -472,11 +469,11 @@ namespace OccRecover
             // rowOffset is the row counter at the last row with full values. It turns absolute
             // positions into the gaps stored in offsetList.
             int rowOffset = 0;
-            double previousTotalSecondsValue = 0;
-            double totalSecondsHours = 0;  // Hours are assumed to be in the range of 0 - 23
+            double previousHours = 0;
+            double rolloverHours = 0;  // Hours are assumed to be in the range of 0 - 23
             bool completedIteration = false;
             double completeTotalSeconds = 0;
-            int rowErrorCounter = -1;
+            int rowCounter = -1;
 
             int row;
             bool SeRsQuitNow = false;
@@ -484,7 +481,7 @@ namespace OccRecover
 
             for (row = RowStart; row <= RowEnd; row++)
             {
-                rowErrorCounter++;
+                rowCounter++;
 
                 secondsString = (string)dataGrid.Rows[row].Cells[SecondsCol].Value;
                 minutesString = (string)dataGrid.Rows[row].Cells[MinuteCol].Value;
@@ -502,17 +499,17 @@ namespace OccRecover
 
                         // Assume 24 hour time and handle rollover
 
-                        if (hours < previousTotalSecondsValue)
+                        if (hours < previousHours)
                         {
-                            totalSecondsHours += 24;
-                            previousTotalSecondsValue = hours;
+                            rolloverHours += 24;
+                            previousHours = hours;
                         }
                         else
                         {
-                            previousTotalSecondsValue = hours;
+                            previousHours = hours;
                         }
 
-                        hours = hours + totalSecondsHours;
+                        hours = hours + rolloverHours;
 
                         completedIteration = true;
 
@@ -528,9 +525,9 @@ namespace OccRecover
                     if (completedIteration)
                     {
                         totalSecondsList.Add(completeTotalSeconds);
-                        offsetList.Add(rowErrorCounter - rowOffset);
+                        offsetList.Add(rowCounter - rowOffset);
                         offsetSignalList.Add(false);
-                        rowOffset = rowErrorCounter;
+                        rowOffset = rowCounter;
                         // A full H, M and S row anywhere inside the range, not just at its ends,
                         // switches to the per-row seconds check below.
                         if (row != RowStart && row != RowEnd)
@@ -556,7 +553,7 @@ namespace OccRecover
             if (!completedIteration)  // This handles the unusual case where the last row has invalid data, which prevents it from being 
             {           // added to the list in the loop above
                 totalSecondsList.Add(-1);
-                offsetList.Add(rowErrorCounter - rowOffset);
+                offsetList.Add(rowCounter - rowOffset);
                 offsetSignalList.Add(true);
             }
 
@@ -571,7 +568,7 @@ namespace OccRecover
             //////  Next we compare the data to correct for errors 
 
             int segmentStart = 0;
-            int end = 0, numericalError = 0;
+            int end = 0, expectedReadings = 0;
             // Greedy matching starts at segmentStart and tries the farthest time first. The
             // segment is accepted when the time difference, divided by TimeInc and rounded, equals
             // the number of rows between the two points. For example, with TimeInc 0.5, 2.0
@@ -579,10 +576,10 @@ namespace OccRecover
             while (segmentStart < totalSecondsList.Count - 1)
             {
                 end = totalSecondsList.Count - 1;
-                numericalError = 0;
+                expectedReadings = 0;
                 // accumulate the expected number of readings between segmentStart and end
                 for (int j = segmentStart + 1; j <= end; j++)
-                    numericalError += offsetList[j];
+                    expectedReadings += offsetList[j];
 
                 while (end > segmentStart)
                 {
@@ -590,14 +587,14 @@ namespace OccRecover
                     // Rounding absorbs small jitter in the stamps. The step is taken from the
                     // time-stamp dialog, which must have been opened before this runs.
                     int roundedTotalSecondsDif = (int)Math.Round(totalSecondsDif / TimeStampDialog.TimeInc);
-                    if (roundedTotalSecondsDif == numericalError)
+                    if (roundedTotalSecondsDif == expectedReadings)
                     { // match: the segment up to end is consistent, continue from there
                         segmentStart = end;
                         break;
                     }
                     else
                     {  // no match: drop the last entry and try a shorter segment
-                        numericalError -= offsetList[end];
+                        expectedReadings -= offsetList[end];
                         end--;
                         // No later point agrees with segmentStart, so the next entry is flagged
                         // and matching restarts from it.
@@ -645,7 +642,7 @@ namespace OccRecover
                     // round(1/TimeInc) times.
                     int[] countedOKs = new int[RowEnd - RowStart + 1];
                     string lastSeconds = "";
-                    int adderOk = 0;
+                    int runLength = 0;
                     int workerIdx = countedOKs.Length - 1;
                     // The rows are scanned backwards, so each count is the number of identical
                     // whole-second rows from that row to the end of its run. The last row of a run
@@ -661,40 +658,39 @@ namespace OccRecover
                         {
                             countedOKs[workerIdx] = 0;
                             lastSeconds = "";
-                            adderOk = 0;
+                            runLength = 0;
                         }
                         else if (secondsString.Contains(".") == false)
                         {
                             if (secondsString == lastSeconds)
                             {
-                                adderOk++;
-                                countedOKs[workerIdx] = adderOk;
+                                runLength++;
+                                countedOKs[workerIdx] = runLength;
                             }
                             else
                             {
                                 lastSeconds = secondsString;
-                                adderOk = 1;
-                                countedOKs[workerIdx] = adderOk;
+                                runLength = 1;
+                                countedOKs[workerIdx] = runLength;
                             }
                         }
                         else
                         {
                             countedOKs[workerIdx] = 0;
                             lastSeconds = "";
-                            adderOk = 0;
+                            runLength = 0;
                         }
                         workerIdx--;
                     }
-                    double tInc = TimeStampDialog.TimeInc;
                     // For example, a TimeInc of 0.04 expects runs of 25 identical seconds values.
                     // A run of any other length is painted red row by row.
-                    int countedOkLimit = (int)Math.Round(1 / tInc);
+                    int countedOkLimit = (int)Math.Round(1 / TimeStampDialog.TimeInc);
                     integrityResult = true;
-                    int tempCounter = countedOkLimit;
+                    int expectedCount = countedOkLimit;
                     workerIdx = 0;
                     for (row = RowStart; row <= RowEnd; row++)
                     {
-                        if (countedOKs[workerIdx] != tempCounter)
+                        if (countedOKs[workerIdx] != expectedCount)
                         {
                             integrityResult = false;
                             for (int col = 0; col <= SecondsCol; col++)
@@ -705,12 +701,12 @@ namespace OccRecover
                         // with the backward counts.
                         if (countedOKs[workerIdx] == 1)
                         {
-                            tempCounter = countedOkLimit;
+                            expectedCount = countedOkLimit;
                             workerIdx++;
                         }
                         else
                         {
-                            tempCounter--;
+                            expectedCount--;
                             workerIdx++;
                         }
                     }
@@ -1024,7 +1020,7 @@ namespace OccRecover
             string topTitle = PlotTitle;
             if (tbxTitleAdder.Text != "")
                 topTitle = topTitle + " " + tbxTitleAdder.Text;
-            double XValueInc = TimeStampDialog.TimeInc;
+            double timeInc = TimeStampDialog.TimeInc;
             bool integrityOk = true;
 
             if (!NewIntegrityCheck(xIn, yIn))
@@ -1033,9 +1029,7 @@ namespace OccRecover
                 integrityOk = false;
 
                 btnWriteTimeErrorsToCsv.Visible = true;
-                DialogResult result3;
-                result3 = MessageBox.Show("Data integrity check failed.  Do you wish to process the data anyway?", "Integrity Check", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
-                if (result3 == DialogResult.No)
+                if (MessageBox.Show("Data integrity check failed.  Do you wish to process the data anyway?", "Integrity Check", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.No)
                     return;
                 // Now we carry on and produce a plot with the integrity condition noted
 
@@ -1064,18 +1058,18 @@ namespace OccRecover
             // step grows to match. For example, 0.04 s with a Window of 5 gives 0.2 s. A running
             // average keeps the original step.
             if (BlockAverage || Sample)
-                XValueInc *= Window;
+                timeInc *= Window;
 
             // This value is passed to the plot as the window size, or 0 for block averaging.
-            int xData2 = Window;
+            int plotWindow = Window;
 
             if (BlockAverage)
-                xData2 = 0;
+                plotWindow = 0;
 
             DataPlot dataPlot = new DataPlot("Occular " + VersionInfo, topTitle, xIn,
-                dataGrid.Columns[GxColumn].Name, yIn, dataGrid.Columns[ColStart].Name,
-                TimeStampSet, TimeStampDialog.TimeStamp, XValueInc, TimeStampDialog.XValue,
-                xData2, TimeErrorX, TimeErrorY, integrityOk, IntegReport);
+                dataGrid.Columns[XColumn].Name, yIn, dataGrid.Columns[ColStart].Name,
+                TimeStampSet, TimeStampDialog.TimeStamp, timeInc, TimeStampDialog.XValue,
+                plotWindow, TimeErrorX, TimeErrorY, integrityOk, IntegReport);
 
             dataPlot.Show();
         }
@@ -1113,17 +1107,15 @@ namespace OccRecover
                 double brightnessAfterDrop = B / Math.Pow(2.512, predDrop);
                 double dropDepth = B - brightnessAfterDrop;
                 double SNR = dropDepth / (2.0 * noiseSigmaB);
-                int dur = duration;
                 // Durations under 4 readings are rejected before the confidence level is worked
                 // out.
-                if (dur < 4)
+                if (duration < 4)
                 {
                     eData.SetLabelCL = "Event duration is too small: cannot calculate confidence level";
                     continue;
                 }
 
-                string s = DataPlot.CalcConLevel(SNR, dur);
-                eData.SetLabelCL = "Detectability confidence level is " + s + " @ SNR = " + SNR.ToString("0.00");
+                eData.SetLabelCL = "Detectability confidence level is " + DataPlot.CalcConLevel(SNR, duration) + " @ SNR = " + SNR.ToString("0.00");
             }
 
         }
@@ -1154,10 +1146,10 @@ namespace OccRecover
                 // is 0.
                 try
                 {
-                    X1Value = double.Parse((string)dataGrid.Rows[e.RowIndex].Cells[0].Value);
+                    X1Value = double.Parse((string)dataGrid.Rows[e.RowIndex].Cells[XColumn].Value);
                     try
                     {
-                        X2Value = double.Parse((string)dataGrid.Rows[e.RowIndex + 1].Cells[0].Value);
+                        X2Value = double.Parse((string)dataGrid.Rows[e.RowIndex + 1].Cells[XColumn].Value);
                     }
                     catch
                     {
@@ -1201,14 +1193,14 @@ namespace OccRecover
         /// </summary>
         void dataGrid_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == XColumn)
             {
                 try
                 {
-                    X1Value = double.Parse((string)dataGrid.Rows[e.RowIndex].Cells[0].Value);
+                    X1Value = double.Parse((string)dataGrid.Rows[e.RowIndex].Cells[XColumn].Value);
                     try
                     {
-                        X2Value = double.Parse((string)dataGrid.Rows[e.RowIndex + 1].Cells[0].Value);
+                        X2Value = double.Parse((string)dataGrid.Rows[e.RowIndex + 1].Cells[XColumn].Value);
                     }
                     catch
                     {
@@ -1299,7 +1291,7 @@ namespace OccRecover
         /// A window below 1, or a value that does not parse, becomes 1. The offset resets to 0
         /// because it must stay below the window.
         /// </summary>
-        private void textBox1_Leave(object sender, EventArgs e)
+        private void tbxWinSize_Leave(object sender, EventArgs e)
         {
             try
             {
@@ -1348,7 +1340,7 @@ namespace OccRecover
             UpdateTitleAddon();
         }
 
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rbtnPreprocessingMode_CheckedChanged(object sender, EventArgs e)
         {
             UpdatePreprocessingModes();
         }
