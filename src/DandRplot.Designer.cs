@@ -153,7 +153,7 @@ namespace OccRecover
             0,
             0});
             this.spinnerOutlierLineWidth.Visible = false;
-            this.spinnerOutlierLineWidth.ValueChanged += new System.EventHandler(this.numericUpDown1_ValueChanged);
+            this.spinnerOutlierLineWidth.ValueChanged += new System.EventHandler(this.spinnerOutlierLineWidth_ValueChanged);
             //
             // spinnerErrorBarWidth
             //

@@ -99,108 +99,108 @@ namespace OccRecover
             graphPane.Title.Text = "D and R values";
             graphPane.XAxis.Title.Text = "Monte Carlo trial number";
             graphPane.YAxis.Title.Text = "D or R";
-            PointPairList list3 = new PointPairList();
-            PointPairList list2 = new PointPairList();
+            PointPairList dPoints = new PointPairList();
+            PointPairList rPoints = new PointPairList();
             for (int i = 0; i < this.MyDdata.Length; i++)
             {
-                list3.Add((double)(i + 1), this.MyDdata[i]);
+                dPoints.Add(i + 1, this.MyDdata[i]);
             }
             for (int j = 0; j < this.MyRdata.Length; j++)
             {
-                list2.Add((double)(j + 1), this.MyRdata[j]);
+                rPoints.Add(j + 1, this.MyRdata[j]);
             }
-            PointPairList list5;
+            PointPairList correctDPoints;
             if (this.cbxShowCorrectDandR.Checked)
             {
-                list5 = new PointPairList();
-                PointPairList list6 = new PointPairList();
+                correctDPoints = new PointPairList();
+                PointPairList correctRPoints = new PointPairList();
                 // Both reference lines take their length from the D array, so they span the D
                 // trials even when the R array differs in length.
                 for (int k = 0; k < this.MyDdata.Length; k++)
                 {
-                    list5.Add((double)(k + 1), this.CorrectD);
-                    list6.Add((double)(k + 1), this.CorrectR);
+                    correctDPoints.Add(k + 1, this.CorrectD);
+                    correctRPoints.Add(k + 1, this.CorrectR);
                 }
-                LineItem item = graphPane.AddCurve("Correct D", list5, Color.Blue, SymbolType.Default);
-                LineItem item2 = graphPane.AddCurve("Correct R", list6, Color.Red, SymbolType.Default);
+                graphPane.AddCurve("Correct D", correctDPoints, Color.Blue, SymbolType.Default);
+                graphPane.AddCurve("Correct R", correctRPoints, Color.Red, SymbolType.Default);
             }
-            PointPairList list7;
-            PointPairList list8;
-            PointPairList list9;
-            PointPairList list10;
-            LineItem item7;
-            LineItem item8;
-            LineItem item9;
-            LineItem item10;
+            PointPairList dLowerPoints;
+            PointPairList rLowerPoints;
+            PointPairList dUpperPoints;
+            PointPairList rUpperPoints;
+            LineItem maxDCurve;
+            LineItem minDCurve;
+            LineItem maxRCurve;
+            LineItem minRCurve;
             if (this.cbxShowDandRlimits.Checked)
             {
-                list7 = new PointPairList();
-                list8 = new PointPairList();
-                list9 = new PointPairList();
-                list10 = new PointPairList();
+                dLowerPoints = new PointPairList();
+                rLowerPoints = new PointPairList();
+                dUpperPoints = new PointPairList();
+                rUpperPoints = new PointPairList();
                 for (int m = 0; m < this.MyDdata.Length; m++)
                 {
-                    list7.Add((double)(m + 1), this.Dlow);
-                    list9.Add((double)(m + 1), this.Dhigh);
+                    dLowerPoints.Add(m + 1, this.Dlow);
+                    dUpperPoints.Add(m + 1, this.Dhigh);
                 }
-                item7 = graphPane.AddCurve("maxD", list9, Color.Blue, SymbolType.Default);
-                item8 = graphPane.AddCurve("minD", list7, Color.Blue, SymbolType.Default);
-                item7.Line.Width = this.OutlierLineWidth;
-                item8.Line.Width = this.OutlierLineWidth;
+                maxDCurve = graphPane.AddCurve("maxD", dUpperPoints, Color.Blue, SymbolType.Default);
+                minDCurve = graphPane.AddCurve("minD", dLowerPoints, Color.Blue, SymbolType.Default);
+                maxDCurve.Line.Width = this.OutlierLineWidth;
+                minDCurve.Line.Width = this.OutlierLineWidth;
                 for (int n = 0; n < this.MyRdata.Length; n++)
                 {
-                    list8.Add((double)(n + 1), this.Rlow);
-                    list10.Add((double)(n + 1), this.Rhigh);
+                    rLowerPoints.Add(n + 1, this.Rlow);
+                    rUpperPoints.Add(n + 1, this.Rhigh);
                 }
-                item9 = graphPane.AddCurve("maxR", list10, Color.Red, SymbolType.Default);
-                item10 = graphPane.AddCurve("minR", list8, Color.Red, SymbolType.Default);
-                item9.Line.Width = this.OutlierLineWidth;
-                item10.Line.Width = this.OutlierLineWidth;
+                maxRCurve = graphPane.AddCurve("maxR", rUpperPoints, Color.Red, SymbolType.Default);
+                minRCurve = graphPane.AddCurve("minR", rLowerPoints, Color.Red, SymbolType.Default);
+                maxRCurve.Line.Width = this.OutlierLineWidth;
+                minRCurve.Line.Width = this.OutlierLineWidth;
             }
-            LineItem item11;
-            LineItem item12;
-            LineItem item13;
-            LineItem item14;
+            LineItem dPlusErrCurve;
+            LineItem dMinusErrCurve;
+            LineItem rPlusErrCurve;
+            LineItem rMinusErrCurve;
             if (this.cbxShowErrorBars.Checked)
             {
                 // The limit block's lists are replaced with new ones here, so limit lines and
                 // error bars never share point lists.
-                list7 = new PointPairList();
-                list8 = new PointPairList();
-                list9 = new PointPairList();
-                list10 = new PointPairList();
-                for (int num5 = 0; num5 < this.MyDdata.Length; num5++)
+                dLowerPoints = new PointPairList();
+                rLowerPoints = new PointPairList();
+                dUpperPoints = new PointPairList();
+                rUpperPoints = new PointPairList();
+                for (int i = 0; i < this.MyDdata.Length; i++)
                 {
                     // For example, CorrectD 10 with DbarB 0.5 and DbarA 0.7 gives lines at 9.5 and
                     // 10.7.
-                    list7.Add((double)(num5 + 1), this.CorrectD - this.DbarB);
-                    list9.Add((double)(num5 + 1), this.CorrectD + this.DbarA);
+                    dLowerPoints.Add(i + 1, this.CorrectD - this.DbarB);
+                    dUpperPoints.Add(i + 1, this.CorrectD + this.DbarA);
                 }
-                item11 = graphPane.AddCurve("D+err", list9, Color.Green, SymbolType.Default);
-                item12 = graphPane.AddCurve("D-err", list7, Color.Green, SymbolType.Default);
-                item11.Line.Width = this.ErrorBarLineWidth;
-                item12.Line.Width = this.ErrorBarLineWidth;
-                for (int num6 = 0; num6 < this.MyRdata.Length; num6++)
+                dPlusErrCurve = graphPane.AddCurve("D+err", dUpperPoints, Color.Green, SymbolType.Default);
+                dMinusErrCurve = graphPane.AddCurve("D-err", dLowerPoints, Color.Green, SymbolType.Default);
+                dPlusErrCurve.Line.Width = this.ErrorBarLineWidth;
+                dMinusErrCurve.Line.Width = this.ErrorBarLineWidth;
+                for (int i = 0; i < this.MyRdata.Length; i++)
                 {
                     // For R the lower offset is RbarA and the upper is RbarB.
-                    list8.Add((double)(num6 + 1), this.CorrectR - this.RbarA);
-                    list10.Add((double)(num6 + 1), this.CorrectR + this.RbarB);
+                    rLowerPoints.Add(i + 1, this.CorrectR - this.RbarA);
+                    rUpperPoints.Add(i + 1, this.CorrectR + this.RbarB);
                 }
-                item13 = graphPane.AddCurve("R+err", list10, Color.Green, SymbolType.Default);
-                item14 = graphPane.AddCurve("R-err", list8, Color.Green, SymbolType.Default);
-                item13.Line.Width = this.ErrorBarLineWidth;
-                item14.Line.Width = this.ErrorBarLineWidth;
+                rPlusErrCurve = graphPane.AddCurve("R+err", rUpperPoints, Color.Green, SymbolType.Default);
+                rMinusErrCurve = graphPane.AddCurve("R-err", rLowerPoints, Color.Green, SymbolType.Default);
+                rPlusErrCurve.Line.Width = this.ErrorBarLineWidth;
+                rMinusErrCurve.Line.Width = this.ErrorBarLineWidth;
             }
             // The data curves show only filled symbols with no connecting line, so the dot size
             // spinner alone sets how they look.
-            LineItem item15 = graphPane.AddCurve("R", list2, Color.Red, SymbolType.Circle);
-            item15.Line.IsVisible = false;
-            item15.Symbol.Size = this.SizeOfDots;
-            item15.Symbol.Fill = new Fill(Color.Red);
-            LineItem item16 = graphPane.AddCurve("D", list3, Color.Blue, SymbolType.Circle);
-            item16.Line.IsVisible = false;
-            item16.Symbol.Size = this.SizeOfDots;
-            item16.Symbol.Fill = new Fill(Color.Blue);
+            LineItem rCurve = graphPane.AddCurve("R", rPoints, Color.Red, SymbolType.Circle);
+            rCurve.Line.IsVisible = false;
+            rCurve.Symbol.Size = this.SizeOfDots;
+            rCurve.Symbol.Fill = new Fill(Color.Red);
+            LineItem dCurve = graphPane.AddCurve("D", dPoints, Color.Blue, SymbolType.Circle);
+            dCurve.Line.IsVisible = false;
+            dCurve.Symbol.Size = this.SizeOfDots;
+            dCurve.Symbol.Fill = new Fill(Color.Blue);
             graphPane.XAxis.MajorGrid.IsVisible = true;
             graphPane.Chart.Fill = new Fill(Color.White, Color.LightGray, 45f);
             // Axis ranges are recomputed for the new curves before the repaint.
@@ -215,7 +215,7 @@ namespace OccRecover
             this.PlotBasicDandR();
         }
 
-        private void numericUpDown1_ValueChanged(object sender, EventArgs e)
+        private void spinnerOutlierLineWidth_ValueChanged(object sender, EventArgs e)
         {
             this.OutlierLineWidth = (float)this.spinnerOutlierLineWidth.Value;
             this.PlotBasicDandR();
