@@ -41,8 +41,8 @@ namespace OccRecover
             {
               OutputNoiseStatsFile = new System.IO.StreamWriter(StatsInput.OutputFileName);
               // Only the file name after the last backslash is used as the progress plot label.
-              string[] RunPlotIDs = StatsInput.OutputFileName.Split('\\');
-              ProgressPlotLabel = RunPlotIDs[RunPlotIDs.Length - 1];
+              string[] filePathSplit = StatsInput.OutputFileName.Split('\\');
+              ProgressPlotLabel = filePathSplit[filePathSplit.Length - 1];
               OutputNoiseStatsFileIsOpen = true;
               OutputHeaderForStatsFile();
             }
@@ -80,7 +80,7 @@ namespace OccRecover
           if (SearchRange < 2) SearchRange = 2;
           // (SolutionTran + 1) / 10 is integer division when SolutionTran is an int, so
           // transitions under 9 add nothing here.
-          DandRlimits = Math.Sqrt((double)SolutionEvent) + (SolutionTran + 1) / 10;
+          DandRlimits = Math.Sqrt(SolutionEvent) + (SolutionTran + 1) / 10;
           if (DandRlimits < 10.0) DandRlimits = 10.0;
           int min = SolutionEvent - this.SearchRange;
           int max = SolutionEvent + this.SearchRange;
@@ -109,7 +109,7 @@ namespace OccRecover
     private void RecalculateNoise(int tran)
     {
       int i, j;
-      double rawNoise;
+      double modelY;
       // The array is FramesAveraged longer than the data, so the running sum for the last data
       // point can reach FramesAveraged-1 samples ahead without going past the end.
       double[] myNoise = new double[MyXdata.Length + FramesAveraged];
@@ -156,16 +156,16 @@ namespace OccRecover
       PLC.SetAtRightEdge = SolutionIsAtRightEdge;
       for (j = 0; j < MyXdata.Length; j++)
       {
-        rawNoise = PLC.Yvalue(MyXdata[j]);
+        modelY = PLC.Yvalue(MyXdata[j]);
         // The exact comparisons pick out points on the flat baseline or flat event floor, so those
         // points use the pure level sigma. Transition points fall through to the interpolation.
-        if (rawNoise == SolutionB)
+        if (modelY == SolutionB)
         {
           MyYdata[j] = OriginalY[j] + SigmaB * myNoise[j];
         }
         else
         {
-          if (rawNoise == SolutionA)
+          if (modelY == SolutionA)
           {
             MyYdata[j] = OriginalY[j] + SigmaA * myNoise[j];
           }
@@ -174,7 +174,7 @@ namespace OccRecover
             // Between the two levels the noise sigma is interpolated linearly on the model value.
             // For example, with A=10, B=100, SigmaA=2, SigmaB=4 and a model value of 55, the sigma
             // is 2 + 2*45/90 = 3.
-            MyYdata[j] = OriginalY[j] + (SigmaA + (SigmaB - SigmaA) * (rawNoise - SolutionA) / (SolutionB - SolutionA)) * myNoise[j];
+            MyYdata[j] = OriginalY[j] + (SigmaA + (SigmaB - SigmaA) * (modelY - SolutionA) / (SolutionB - SolutionA)) * myNoise[j];
           }
         }
       }
@@ -425,10 +425,10 @@ namespace OccRecover
       int fomRow = RowOfMaxFOM;
 
       // get the D and R transition zone readings
-      double drop = (double)dg2.Rows[fomRow].Cells[14].Value;
-      double base1 = (double)dg2.Rows[fomRow].Cells[15].Value;
-      double tranD = (int)dg2.Rows[fomRow].Cells[1].Value;
-      double tranR = (int)dg2.Rows[fomRow].Cells[2].Value;
+      double baseline = (double)dg2.Rows[fomRow].Cells[(int)ColName.Baseline].Value;
+      double eventLevel = (double)dg2.Rows[fomRow].Cells[(int)ColName.Signal].Value;
+      double tranD = (int)dg2.Rows[fomRow].Cells[(int)ColName.TranD].Value;
+      double tranR = (int)dg2.Rows[fomRow].Cells[(int)ColName.TranR].Value;
       // the following line cures the problem with using test data where tranD = tranR = 0, but
       // the data is in fact averaged images.
       if (DfractTransition != 0 || RfractTransition != 0)
@@ -443,7 +443,7 @@ namespace OccRecover
       // first x and the left-edge flag is set. The flag is never cleared here.
       try
       {
-        d = (double)dg2.Rows[fomRow].Cells[3].Value;
+        d = (double)dg2.Rows[fomRow].Cells[(int)ColName.Drdgs].Value;
       }
       catch
       {
@@ -455,7 +455,7 @@ namespace OccRecover
       // An unreadable R cell likewise pins R to the last x and sets the right-edge flag.
       try
       {
-        r = (double)dg2.Rows[fomRow].Cells[4].Value;
+        r = (double)dg2.Rows[fomRow].Cells[(int)ColName.Rrdgs].Value;
       }
       catch
       {
@@ -473,13 +473,13 @@ namespace OccRecover
       RightEdge = rightEdge;
 
       // CorrectDrop is given as the baseline minus the event level.
-      StatsInput.CorrectDrop = drop - base1;
+      StatsInput.CorrectDrop = baseline - eventLevel;
 
       // get the model data, a waveform with baseline and event points separated and identified
       // and indices to limits marks in the time array
       double[] idealTrace, baselineY, eventY;
       int baselineIndex, eventIndex, rightIndexOfLeftWing, leftIndexOfRightWing;
-      ExtractSolutionAndNoiseArrays(d, r, base1, drop, tranD, tranR, 
+      ExtractSolutionAndNoiseArrays(d, r, eventLevel, baseline, tranD, tranR, 
         out idealTrace, out baselineY, out eventY, 
         out baselineIndex, out eventIndex, out rightIndexOfLeftWing, out leftIndexOfRightWing);
 
@@ -488,18 +488,18 @@ namespace OccRecover
       int averagedPoints = 0;
       // The wing is the WingSize readings ending just before the last baseline point on the left.
       // It is clamped at index 0.
-      int leftWingCenter = rightIndexOfLeftWing + 1 - WingSize;
-      if (leftWingCenter < 0) leftWingCenter = 0;
-      for (i = leftWingCenter; i < rightIndexOfLeftWing; i++)
+      int leftWingStart = rightIndexOfLeftWing + 1 - WingSize;
+      if (leftWingStart < 0) leftWingStart = 0;
+      for (i = leftWingStart; i < rightIndexOfLeftWing; i++)
       {
         average += MyYdata[i];
         averagedPoints++;
       }
-      int rightWingCenter = leftIndexOfRightWing + WingSize;
+      int rightWingEnd = leftIndexOfRightWing + WingSize;
       // The right wing is clamped so that it never reads past the last index. The loop excludes
       // its end index.
-      if (rightWingCenter > MyYdata.Length - 1) rightWingCenter = MyYdata.Length - 1;
-      for (i = leftIndexOfRightWing; i < rightWingCenter; i++)
+      if (rightWingEnd > MyYdata.Length - 1) rightWingEnd = MyYdata.Length - 1;
+      for (i = leftIndexOfRightWing; i < rightWingEnd; i++)
       {
         average += MyYdata[i];
         averagedPoints++;
@@ -508,11 +508,11 @@ namespace OccRecover
       average /= averagedPoints;
       SolutionB = average;
       double baselineSumSq = 0;
-      for (i = leftWingCenter; i < rightIndexOfLeftWing; i++)
+      for (i = leftWingStart; i < rightIndexOfLeftWing; i++)
       {
         baselineSumSq += (MyYdata[i] - average) * (MyYdata[i] - average);
       }
-      for (i = leftIndexOfRightWing; i < rightWingCenter; i++)
+      for (i = leftIndexOfRightWing; i < rightWingEnd; i++)
       {
         baselineSumSq += (MyYdata[i] - average) * (MyYdata[i] - average);
       }
@@ -521,29 +521,29 @@ namespace OccRecover
       if (averagedPoints > 3) sigmaB = Math.Sqrt(baselineSumSq / (averagedPoints - 1));
 
       // compute event average, stddev using scrap array
-      double buf = 0;
-      int idx, guardEnd, useCount;
+      double eventAverage = 0;
+      int trailingGuard, leadingGuard, useCount;
       // The guard band is capped at a tenth of the count. It trims that many samples from each end
       // of the collected list before averaging.
       if (GuardBand > eventIndex / 10)
       {
-        guardEnd = eventIndex / 10;
-        idx = eventIndex / 10;
+        leadingGuard = eventIndex / 10;
+        trailingGuard = eventIndex / 10;
         // The count that is averaged may be zero or negative for short lists. In that case the
         // average becomes the placeholder 0.1 and is not written back below.
-        useCount = eventIndex - guardEnd - idx;
+        useCount = eventIndex - leadingGuard - trailingGuard;
       }
       else
       {
-        guardEnd = GuardBand;
-        idx = GuardBand;
-        useCount = eventIndex - guardEnd - idx;
+        leadingGuard = GuardBand;
+        trailingGuard = GuardBand;
+        useCount = eventIndex - leadingGuard - trailingGuard;
       }
-      for (i = guardEnd; i < eventIndex - idx; i++) buf += eventY[i];
-      if (useCount > 0) buf /= useCount;
-      else buf = 0.1;
+      for (i = leadingGuard; i < eventIndex - trailingGuard; i++) eventAverage += eventY[i];
+      if (useCount > 0) eventAverage /= useCount;
+      else eventAverage = 0.1;
       double eventSumSq = 0;
-      for (i = guardEnd; i < eventIndex - idx; i++) eventSumSq += (eventY[i] - buf) * (eventY[i] - buf);
+      for (i = leadingGuard; i < eventIndex - trailingGuard; i++) eventSumSq += (eventY[i] - eventAverage) * (eventY[i] - eventAverage);
       double sigmaA = 0;
       if (useCount > 1)
       {
@@ -551,12 +551,12 @@ namespace OccRecover
       }
       else sigmaA = sigmaB;
 
-      // put the baseline and event levels back into the results table (columns 14 and 15)
-      dg2.Rows[RowOfMaxFOM].Cells[14].Value = average;
+      // put the baseline and event levels back into the results table
+      dg2.Rows[RowOfMaxFOM].Cells[(int)ColName.Baseline].Value = average;
       if (useCount > 0)
       {
-        dg2.Rows[RowOfMaxFOM].Cells[15].Value = buf;
-        SolutionA = buf;
+        dg2.Rows[RowOfMaxFOM].Cells[(int)ColName.Signal].Value = eventAverage;
+        SolutionA = eventAverage;
       }
 
       // formulate the baseline plus noise array
@@ -595,7 +595,7 @@ namespace OccRecover
       {
         // For an ideal baseline, every point is set to the baseline level, and the event is
         // dropped from the trace.
-        for (i = 0; i < idealTrace.Length; i++) idealTrace[i] = drop;
+        for (i = 0; i < idealTrace.Length; i++) idealTrace[i] = baseline;
       }
 
       // Unless told to keep the data, both the original and the working data are replaced by the
@@ -838,7 +838,7 @@ namespace OccRecover
 
     private void BtnMagDropCalculator_Click(object sender, EventArgs e)
     {
-      double tempD = MagDropInUse;
+      double previousMagDropInUse = MagDropInUse;
       MagDropCalculator mdc = new MagDropCalculator();
       if (mdc.ShowDialog() == DialogResult.OK)
       {
@@ -854,11 +854,10 @@ namespace OccRecover
       }
       else MagDropInUse = PredDrop;
       TbxMagDropInUse.Text = MagDropInUse.ToString("0.00");
-      double CumComb = CumStarAstMag(StarMag, AstMag);
       // The limiting magnitude is the combined star+asteroid magnitude plus the limiting drop.
-      double LimitingMag = CumComb + LimDrop;
+      double LimitingMag = CumStarAstMag(StarMag, AstMag) + LimDrop;
       TbxLimMag.Text = LimitingMag.ToString("0.00");
-      if (tempD != MagDropInUse) BtnFinalReport.Enabled = false;
+      if (previousMagDropInUse != MagDropInUse) BtnFinalReport.Enabled = false;
     }
     internal static double CumStarAstMag(double starMag, double astMag)
     {
@@ -948,7 +947,7 @@ namespace OccRecover
         TickCount = 2;
         while (TickCount > 0) Application.DoEvents();
         Bitmap image = new Bitmap(this.Size.Width, this.Size.Height);
-        using (Graphics g = Graphics.FromImage((Image)image))
+        using (Graphics g = Graphics.FromImage(image))
         {
           // The image is copied from the screen, so anything covering the window is captured too.
           g.CopyFromScreen(this.Location.X, this.Location.Y, 0, 0, image.Size);

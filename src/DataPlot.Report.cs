@@ -24,13 +24,13 @@ namespace OccRecover
             double d = RowD(row);
             double r = RowR(row);
             double dur = r - d;
-            double b = (double)cells[14].Value;
-            double a = (double)cells[15].Value;
+            double b = (double)cells[(int)ColName.Baseline].Value;
+            double a = (double)cells[(int)ColName.Signal].Value;
             double drop = b - a;
-            double pos = (int)cells[12].Value;
+            double pos = (int)cells[(int)ColName.PosOFMax].Value;
             double snr = (b - a) / (2.0 * SigmaB);
-            double tstat = (double)cells[10].Value;
-            double fom = (double)cells[9].Value;
+            double tstat = (double)cells[(int)ColName.TStat].Value;
+            double fom = (double)cells[(int)ColName.MaxFom].Value;
 
             ActualTrials++;
             // A side pinned at an edge has no D (or R) of its own to be wrong.

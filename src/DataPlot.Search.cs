@@ -39,17 +39,17 @@ namespace OccRecover
                     CalcFom(eventSize, WingSize, tranD, tranR, false);
                     int row = dg2.Rows.Add();
                     DataGridViewCellCollection cells = dg2.Rows[row].Cells;
-                    cells[0].Value = eventSize;
-                    cells[1].Value = tranD;
-                    cells[2].Value = tranR;
-                    cells[9].Value = MaxFom;
-                    cells[10].Value = TstatAtMaxFom;
-                    cells[11].Value = DegFreedom;
-                    cells[12].Value = PosAtMaxFOM;
-                    cells[13].Value = MagDrop(BatMaxFom, AatMaxFom);
-                    cells[14].Value = BatMaxFom;
-                    cells[15].Value = AatMaxFom;
-                    cells[16].Value = WingSize;
+                    cells[(int)ColName.EventRdgs].Value = eventSize;
+                    cells[(int)ColName.TranD].Value = tranD;
+                    cells[(int)ColName.TranR].Value = tranR;
+                    cells[(int)ColName.MaxFom].Value = MaxFom;
+                    cells[(int)ColName.TStat].Value = TstatAtMaxFom;
+                    cells[(int)ColName.DegFree].Value = DegFreedom;
+                    cells[(int)ColName.PosOFMax].Value = PosAtMaxFOM;
+                    cells[(int)ColName.MagDrop].Value = MagDrop(BatMaxFom, AatMaxFom);
+                    cells[(int)ColName.Baseline].Value = BatMaxFom;
+                    cells[(int)ColName.Signal].Value = AatMaxFom;
+                    cells[(int)ColName.WingRdgs].Value = WingSize;
                     // XatMaxFom is the centre of the event bottom, so each edge lies half the
                     // bottom plus half its transition away from it.
                     double d = XatMaxFom - (eventSize + tranD) * Xinc / 2;
@@ -62,15 +62,15 @@ namespace OccRecover
                     UpdateFOMbarData(row, d, r);
                     if (SolutionIsAtLeftEdge)
                     {
-                        cells[3].Value = null;
-                        cells[6].Value = null;
-                        cells[17].Value = null;
+                        cells[(int)ColName.Drdgs].Value = null;
+                        cells[(int)ColName.D].Value = null;
+                        cells[(int)ColName.RawD].Value = null;
                     }
                     if (SolutionIsAtRightEdge)
                     {
-                        cells[4].Value = null;
-                        cells[7].Value = null;
-                        cells[18].Value = null;
+                        cells[(int)ColName.Rrdgs].Value = null;
+                        cells[(int)ColName.R].Value = null;
+                        cells[(int)ColName.RawR].Value = null;
                     }
                 }
                 lastSizeSearched = eventSize;
@@ -86,7 +86,7 @@ namespace OccRecover
             RowOfMaxFOM = 0;
             for (int row = 1; row < dg2.Rows.Count; row++)
             {
-                if ((double)dg2.Rows[row].Cells[9].Value > (double)dg2.Rows[RowOfMaxFOM].Cells[9].Value)
+                if ((double)dg2.Rows[row].Cells[(int)ColName.MaxFom].Value > (double)dg2.Rows[RowOfMaxFOM].Cells[(int)ColName.MaxFom].Value)
                     RowOfMaxFOM = row;
             }
             SolutionColor = JudgeSolutionRow(RowOfMaxFOM, lastSizeSearched);
@@ -140,18 +140,18 @@ namespace OccRecover
         private Color JudgeSolutionRow(int row, int lastSizeSearched)
         {
             DataGridViewCellCollection cells = dg2.Rows[row].Cells;
-            int eventSize = (int)cells[0].Value;
+            int eventSize = (int)cells[(int)ColName.EventRdgs].Value;
             if (lastSizeSearched > MinEventReadings &&
                 (eventSize == MinEventReadings || eventSize == lastSizeSearched))
                 return Color.Red;
 
-            CalcFom(eventSize, WingSize, (int)cells[1].Value, (int)cells[2].Value, true);
+            CalcFom(eventSize, WingSize, (int)cells[(int)ColName.TranD].Value, (int)cells[(int)ColName.TranR].Value, true);
             bool dropConsistent = true;
             if (MagDropToUse > 0 && SigmaA > 0)
             {
                 double highA, lowA;
-                MagDropConsistentA(eventSize, (double)cells[14].Value, out highA, out lowA);
-                double a = (double)cells[15].Value;
+                MagDropConsistentA(eventSize, (double)cells[(int)ColName.Baseline].Value, out highA, out lowA);
+                double a = (double)cells[(int)ColName.Signal].Value;
                 dropConsistent = a > lowA && a < highA;
             }
             if (!dropConsistent && CompetingEventPresent) return Color.OrangeRed;
@@ -167,17 +167,17 @@ namespace OccRecover
         private void TakeSolutionFromRow(int row)
         {
             DataGridViewCellCollection cells = dg2.Rows[row].Cells;
-            SolutionEvent = (int)cells[0].Value;
-            SolutionDtran = (int)cells[1].Value;
-            SolutionRtran = (int)cells[2].Value;
+            SolutionEvent = (int)cells[(int)ColName.EventRdgs].Value;
+            SolutionDtran = (int)cells[(int)ColName.TranD].Value;
+            SolutionRtran = (int)cells[(int)ColName.TranR].Value;
             SolutionTran = Math.Max(SolutionDtran, SolutionRtran);
             SolutionD = RowD(row);
             SolutionR = RowR(row);
-            SolutionMaxFOM = (double)cells[9].Value;
-            SolutionTstat = (double)cells[10].Value;
-            SolutionMagDrop = (double)cells[13].Value;
-            SolutionB = (double)cells[14].Value;
-            SolutionA = (double)cells[15].Value;
+            SolutionMaxFOM = (double)cells[(int)ColName.MaxFom].Value;
+            SolutionTstat = (double)cells[(int)ColName.TStat].Value;
+            SolutionMagDrop = (double)cells[(int)ColName.MagDrop].Value;
+            SolutionB = (double)cells[(int)ColName.Baseline].Value;
+            SolutionA = (double)cells[(int)ColName.Signal].Value;
             SolutionDurRdgs = SolutionR - SolutionD;
             SolutionDurTime = SolutionDurRdgs * TimePerX;
             SolutionDtime = TimeStamp.AddSeconds((SolutionD - TsRef) * TimePerX);
@@ -196,7 +196,7 @@ namespace OccRecover
         /// </summary>
         private double RowD(int row)
         {
-            object d = dg2.Rows[row].Cells[3].Value;
+            object d = dg2.Rows[row].Cells[(int)ColName.Drdgs].Value;
             return d == null ? MyXdata[0] : (double)d;
         }
 
@@ -205,7 +205,7 @@ namespace OccRecover
         /// </summary>
         private double RowR(int row)
         {
-            object r = dg2.Rows[row].Cells[4].Value;
+            object r = dg2.Rows[row].Cells[(int)ColName.Rrdgs].Value;
             return r == null ? MyXdata[MyXdata.Length - 1] : (double)r;
         }
 
@@ -219,9 +219,9 @@ namespace OccRecover
             if (row >= dg2.Rows.Count) return;
             CurrentRowBeingDisplayed = row;
             DataGridViewCellCollection cells = dg2.Rows[row].Cells;
-            EventWidth = (int)cells[0].Value;
-            TranDsize = (int)cells[1].Value;
-            TranRsize = (int)cells[2].Value;
+            EventWidth = (int)cells[(int)ColName.EventRdgs].Value;
+            TranDsize = (int)cells[(int)ColName.TranD].Value;
+            TranRsize = (int)cells[(int)ColName.TranR].Value;
             WingWidth = WingSize;
 
             DoClearPaneButtonPush();
@@ -230,13 +230,13 @@ namespace OccRecover
             FirstRun = false;
 
             // The model is laid out as ExtractSolutionAndNoiseArrays lays out the ideal trace.
-            bool atLeftEdge = cells[3].Value == null;
-            bool atRightEdge = cells[4].Value == null;
+            bool atLeftEdge = cells[(int)ColName.Drdgs].Value == null;
+            bool atRightEdge = cells[(int)ColName.Rrdgs].Value == null;
             double d = RowD(row);
             double r = RowR(row);
             bool fractional = DfractTransition > 0 || RfractTransition > 0;
-            PLC.SetA = (double)cells[15].Value;
-            PLC.SetB = (double)cells[14].Value;
+            PLC.SetA = (double)cells[(int)ColName.Signal].Value;
+            PLC.SetB = (double)cells[(int)ColName.Baseline].Value;
             PLC.SetD = d - Xinc / 2;
             PLC.SetR = r - Xinc / 2;
             PLC.SetTranD = (fractional ? DfractTransition : TranDsize) * Xinc;

@@ -24,12 +24,12 @@ namespace OccRecover
                 // The legend label is set only on the first run, so that repeated plots do not add
                 // duplicate legend entries.
                 if (FirstRun) legendKey = "B"; else legendKey = "";
-                LineItem curve1 = pane.AddCurve(legendKey, ListB, BlineColor, SymbolType.Default);
+                pane.AddCurve(legendKey, ListB, BlineColor, SymbolType.Default);
             }
             if (cbxDisplayA.Checked)
             {
                 if (FirstRun) legendKey = "A"; else legendKey = "";
-                LineItem curve1 = pane.AddCurve(legendKey, ListA, AlineColor, SymbolType.Default);
+                pane.AddCurve(legendKey, ListA, AlineColor, SymbolType.Default);
             }
             if (rbtnDisplayTstat.Checked)
             {
@@ -560,7 +560,7 @@ namespace OccRecover
         private double OldSubFrameReadingAdjust(double z, double a, double b, double sigmaA, double sigmaB, double tranZone, bool D)
         {
             int j;
-            int firstDataPoint = -1;
+            int readingAtOrBeforeZ = -1;
             double thisY;
             double y1;
             double y2;
@@ -582,30 +582,30 @@ namespace OccRecover
                 // data point. Error condition exists so set adj = 0
                 if (MyXdata[j] <= z)
                 {
-                    firstDataPoint = j;
+                    readingAtOrBeforeZ = j;
                     break;
                 }
             }
             // exit now if we is requesting last data poing as the reference for subpixel adj
-            if (firstDataPoint == -1)
+            if (readingAtOrBeforeZ == -1)
                 return z;
 
             double fraction;
 
-            if (MyXdata[firstDataPoint] == z) //check for user referencing partial tran as the initial feeling for misses
+            if (MyXdata[readingAtOrBeforeZ] == z) //check for user referencing partial tran as the initial feeling for misses
             {
                 // When tranZone is 3 or more, the level is averaged over the reading and its two
-                // neighbours. This reads firstDataPoint - 1 and firstDataPoint + 1, so both must
-                // exist.
+                // neighbours. This reads readingAtOrBeforeZ - 1 and readingAtOrBeforeZ + 1, so both
+                // must exist.
                 if ( tranZone >= 3)
                 {
-                    y1 = MyYdata[firstDataPoint - 1];
-                    thisY = MyYdata[firstDataPoint];
-                    y2 = MyYdata[firstDataPoint + 1];
+                    y1 = MyYdata[readingAtOrBeforeZ - 1];
+                    thisY = MyYdata[readingAtOrBeforeZ];
+                    y2 = MyYdata[readingAtOrBeforeZ + 1];
                     thisY = (y1 + thisY + y2) / 3;
                 }
                 else
-                    thisY = MyYdata[firstDataPoint];
+                    thisY = MyYdata[readingAtOrBeforeZ];
 
 
                 // This gives the fraction of the transition already covered at this reading,
@@ -637,11 +637,11 @@ namespace OccRecover
             } //end main condition for starting point equal t1 single max-recover transition pixel
             else
             {
-                y1 = MyYdata[firstDataPoint];
+                y1 = MyYdata[readingAtOrBeforeZ];
                 // When z lies after the final reading there is no next reading to pair with, so z
                 // is returned as is.
-                if (firstDataPoint == MyXdata.Length - 1) return z;
-                y2 = MyYdata[firstDataPoint + 1];
+                if (readingAtOrBeforeZ == MyXdata.Length - 1) return z;
+                y2 = MyYdata[readingAtOrBeforeZ + 1];
                 thisY = (y1 + y2) / 2;  //we have calculated mid value of transition if not on an exact pixel
                 fraction = (y2 - a) * (1 + tranZone) / (b - a);
                 if (D)
@@ -672,13 +672,13 @@ namespace OccRecover
             if (adj < minAdj) adj = minAdj;
             if (adj > maxAdj) adj = maxAdj;
 
-            return z = z + adj;
+            return z + adj;
         }
 
          private double SubFrameReadingAdjust(double z, double a, double b, double sigmaA, double sigmaB, double tranD, double tranR, bool D)
         {
             int j;
-            int firstDataPoint = -1;
+            int readingAtOrBeforeZ = -1;
             double offset = (b + a) / 2;
             double slope;
             try
@@ -697,12 +697,12 @@ namespace OccRecover
                 // data point. Error condition exists so set adj = 0
                 if (MyXdata[j] <= z)
                 {
-                    firstDataPoint = j;
+                    readingAtOrBeforeZ = j;
                     break;
                 }
             }
             // exit now if we is requesting last data poing as the reference for subpixel adj
-            if (firstDataPoint == -1)
+            if (readingAtOrBeforeZ == -1)
                 return z;
             // if there is a bright or faint star at the ends of subsetted data, this
             // will choke the variance calculation. Adjust these ammounts for estimates
@@ -739,10 +739,10 @@ namespace OccRecover
             }
             // copy a few data points to memory for fitting
             int PointCount = FitPoints + FitPoints;
-            int PointStart = firstDataPoint - FitPoints + 1;
+            int PointStart = readingAtOrBeforeZ - FitPoints + 1;
             if (PointStart < 0)
             {
-                PointCount = 2 * (firstDataPoint + 1);
+                PointCount = 2 * (readingAtOrBeforeZ + 1);
                 PointStart = 0;
             }
             if (PointStart + PointCount > MyXdata.Length)
@@ -767,7 +767,7 @@ namespace OccRecover
                 else
                     ww[j] = weightA + (weightB - weightA) * (yy[j] - a) / (b - a);
             }
-            double startXvalue = z - Xinc - Xinc/2;
+            double trialEdgeX = z - Xinc - Xinc/2;
             PLC.SetA = a;
             PLC.SetB = b;
             // Only the edge under adjustment moves during the scan. The opposite edge is parked 10
@@ -788,23 +788,19 @@ namespace OccRecover
             {
                 SS[j] = 0.0;
                 if (D)
-                    PLC.SetD = startXvalue;
+                    PLC.SetD = trialEdgeX;
                 else 
-                    PLC.SetR = startXvalue;
+                    PLC.SetR = trialEdgeX;
                 for (int i = 0; i < PointCount; i++)
                 {
-                    double thisYY;
-                    double subtractedValue;
+                    double residual;
                     if (ww[i] == 0.0)
-                        subtractedValue = 0.0;
+                        residual = 0.0;
                     else
-                    {
-                        thisYY = PLC.Yvalue(xx[i]);
-                        subtractedValue = thisYY - yy[i];
-                    }
-                    SS[j] += ww[i] * subtractedValue * subtractedValue;
+                        residual = PLC.Yvalue(xx[i]) - yy[i];
+                    SS[j] += ww[i] * residual * residual;
                 }
-                startXvalue += Xinc/100.0;
+                trialEdgeX += Xinc/100.0;
             }
  
             double bestSS = SS[0];
@@ -843,29 +839,29 @@ namespace OccRecover
 
         private void UpdateFOMbarData(int row, double d, double r)
         {
-            dg2.Rows[row].Cells[3].Value = d;
-            double fractionalPixels;
-            DateTime timeShift;
+            dg2.Rows[row].Cells[(int)ColName.Drdgs].Value = d;
+            double offsetSeconds;
+            DateTime edgeTime;
             // Frame offsets from TsRef are converted to seconds with TimePerX and added to
             // TimeStamp. For example, d = TsRef + 2.5 with TimePerX = 0.04 shifts the time by 0.1
             // s.
-            fractionalPixels = (d - TsRef) * TimePerX;
-            timeShift = TimeStamp.AddSeconds(fractionalPixels);
-            if (TimeStampInfoAvailable) dg2.Rows[row].Cells[6].Value = TimestampToString(timeShift);
-            dg2.Rows[row].Cells[17].Value = timeShift;
+            offsetSeconds = (d - TsRef) * TimePerX;
+            edgeTime = TimeStamp.AddSeconds(offsetSeconds);
+            if (TimeStampInfoAvailable) dg2.Rows[row].Cells[(int)ColName.D].Value = TimestampToString(edgeTime);
+            dg2.Rows[row].Cells[(int)ColName.RawD].Value = edgeTime;
 
-            dg2.Rows[row].Cells[4].Value = r;
-            fractionalPixels = (r - TsRef) * TimePerX;
-            timeShift = TimeStamp.AddSeconds(fractionalPixels);
-            if (TimeStampInfoAvailable) dg2.Rows[row].Cells[7].Value = TimestampToString(timeShift);
-            dg2.Rows[row].Cells[18].Value = timeShift;
-            dg2.Rows[row].Cells[5].Value = r - d;
+            dg2.Rows[row].Cells[(int)ColName.Rrdgs].Value = r;
+            offsetSeconds = (r - TsRef) * TimePerX;
+            edgeTime = TimeStamp.AddSeconds(offsetSeconds);
+            if (TimeStampInfoAvailable) dg2.Rows[row].Cells[(int)ColName.R].Value = TimestampToString(edgeTime);
+            dg2.Rows[row].Cells[(int)ColName.RawR].Value = edgeTime;
+            dg2.Rows[row].Cells[(int)ColName.DurRdgs].Value = r - d;
 
-            double speedFrac;
-            // fractionalPixels still holds the R offset here, so this is (r - d) * TimePerX, the
+            double durationSeconds;
+            // offsetSeconds still holds the R offset here, so this is (r - d) * TimePerX, the
             // event duration in seconds.
-            speedFrac = fractionalPixels - (d-TsRef) * TimePerX;
-            dg2.Rows[row].Cells[8].Value = speedFrac;
+            durationSeconds = offsetSeconds - (d-TsRef) * TimePerX;
+            dg2.Rows[row].Cells[(int)ColName.Dur].Value = durationSeconds;
 
         }
  

@@ -180,16 +180,16 @@ namespace OccRecover
 
         private void cbxFracTransitions_CheckedChanged(object sender, EventArgs e)
         {
-            bool temp = cbxFracTransitions.Checked;
-            label26.Visible = temp;
-            label1.Visible = temp;
-            btnCalcFracTranD.Visible = temp && CbxManualOperation.Checked;
-            btnCalcFracTranR.Visible = temp && CbxManualOperation.Checked;
-            tbxDfracTransition.Visible = temp;
-            tbxRfracTransition.Visible = temp;
+            bool showFrac = cbxFracTransitions.Checked;
+            label26.Visible = showFrac;
+            label1.Visible = showFrac;
+            btnCalcFracTranD.Visible = showFrac && CbxManualOperation.Checked;
+            btnCalcFracTranR.Visible = showFrac && CbxManualOperation.Checked;
+            tbxDfracTransition.Visible = showFrac;
+            tbxRfracTransition.Visible = showFrac;
             // Turning fractional transitions off resets both fractions to 0 and re-enables the
             // integer transition range boxes.
-            if (!temp)
+            if (!showFrac)
             {
                 tbxDfracTransition.Text = "";
                 tbxRfracTransition.Text = "";
@@ -237,7 +237,7 @@ namespace OccRecover
 
         private void DoDFracTranFit()
         {
-            double bestVariance, testDtran;
+            double bestVariance, bestDtran;
             double fitD_lowVal, fitD_highVal;
             if (CbxManualOperation.Checked)
             {
@@ -253,26 +253,25 @@ namespace OccRecover
             }
             progressLabel.Text = " Searching for best fractional D transition...";
             // Seeds bestVariance with the variance at the low end of the range, so the loop only
-            // moves testDtran when a later step is strictly better. The return value is discarded;
+            // moves bestDtran when a later step is strictly better. The return value is discarded;
             // only LastDvariance is read.
             this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, fitD_lowVal, fitD_lowVal, true);
             bestVariance = LastDvariance;
             //currentIntTranD is used as a best estimate of the whole-number transition value
-            testDtran = fitD_lowVal;
-            double tem;
-            List<double> varChange = new List<double>();
+            bestDtran = fitD_lowVal;
+            List<double> stepVariance = new List<double>();
             List<double> changeDelta = new List<double>();
             // Steps of 0.05 from low to high, inclusive. With floating-point accumulation the last
             // step may fall just above fitD_highVal and be skipped. Example: 0 to 10 gives about
             // 201 steps.
             for (double i = fitD_lowVal; i <= fitD_highVal; i += 0.05)
             {
-                tem = this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, i, RfractTransition, true);
-                varChange.Add(LastDvariance);
+                this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, i, RfractTransition, true);
+                stepVariance.Add(LastDvariance);
                 if (LastDvariance < bestVariance)
                 {
                     bestVariance = LastDvariance;
-                    testDtran = i;
+                    bestDtran = i;
                 }
                 tbxDfracTransition.Text = i.ToString("0.00");
                 // DoEvents lets the Cancel button and form close set their flags. Those flags are
@@ -288,34 +287,34 @@ namespace OccRecover
                 }
             }
             //Calc the change of variance between neighbouring steps.
-            for (int i = 1; i < varChange.Count; i++)
+            for (int i = 1; i < stepVariance.Count; i++)
             {
-                changeDelta.Add(Math.Abs(varChange[i] - varChange[i - 1]));
+                changeDelta.Add(Math.Abs(stepVariance[i] - stepVariance[i - 1]));
             }
             // Below 1, pick the step with the smallest change of variance, capped at 1.
-            if ((testDtran < 1) && (changeDelta.Count > 0))
+            if ((bestDtran < 1) && (changeDelta.Count > 0))
             {
-                double tempv = changeDelta[0];
-                int tempI = 0;
+                double minChange = changeDelta[0];
+                int minChangeIndex = 0;
                 for (int j = 0; j < changeDelta.Count; j++)
                 {
-                    if (changeDelta[j] < tempv)
+                    if (changeDelta[j] < minChange)
                     {
-                        tempv = changeDelta[j];
-                        tempI = j;
+                        minChange = changeDelta[j];
+                        minChangeIndex = j;
                     }
                 }
                 // Below a whole reading, the result ignores the lowest-variance step and takes the
                 // step where the variance changes least. changeDelta[j] compares steps j and j+1,
                 // so the chosen offset is (j+1)*0.05 from zero, not from fitD_lowVal. Example:
-                // tempI = 3 gives 0.20. With a wide search range the raw value can pass 1, so it
-                // is clamped.
-                testDtran = (tempI + 1) * 0.05;
-                if (testDtran > 1) testDtran = 1;
+                // minChangeIndex = 3 gives 0.20. With a wide search range the raw value can pass 1,
+                // so it is clamped.
+                bestDtran = (minChangeIndex + 1) * 0.05;
+                if (bestDtran > 1) bestDtran = 1;
             }
 
-            this.DfractTransition = testDtran;
-            tbxDfracTransition.Text = testDtran.ToString("0.00");
+            this.DfractTransition = bestDtran;
+            tbxDfracTransition.Text = bestDtran.ToString("0.00");
             //Do the final adjustment.
             this.SolutionD = this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, DfractTransition, RfractTransition, true);
             UpdateFOMbarData(RowOfMaxFOM, SolutionD, SolutionR);
@@ -326,9 +325,9 @@ namespace OccRecover
 
         private void DoSymmetricFracTranFit()
         {
-            double sumsqrt, bestVariance, testTran, fitTran_lowVal, fitTran_highVal;
-            double tempv;
-            int tempI;
+            double varianceSum, bestVariance, bestTran, fitTran_lowVal, fitTran_highVal;
+            double minChange;
+            int minChangeIndex;
             bool tfDflag = true, tfRflag = false;
             if (CbxManualOperation.Checked)
             {
@@ -350,20 +349,19 @@ namespace OccRecover
             this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, fitTran_lowVal, fitTran_lowVal, tfRflag);
             bestVariance += LastRvariance;
             //currentIntTranD is used as a best estimate of the whole-number transition value
-            testTran = fitTran_lowVal;
-            double tem;
-            List<double> varChange = new List<double>();
+            bestTran = fitTran_lowVal;
+            List<double> stepVariance = new List<double>();
             List<double> changeDelta = new List<double>();
             for (double i = fitTran_lowVal; i <= fitTran_highVal; i += 0.05)
             {
-                tem = this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, i, RfractTransition, tfDflag);
-                tem = this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, i, i, tfRflag);
-                sumsqrt = LastDvariance + LastRvariance;
-                varChange.Add(sumsqrt);
-                if (sumsqrt < bestVariance)
+                this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, i, RfractTransition, tfDflag);
+                this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, i, i, tfRflag);
+                varianceSum = LastDvariance + LastRvariance;
+                stepVariance.Add(varianceSum);
+                if (varianceSum < bestVariance)
                 {
-                    bestVariance = sumsqrt;
-                    testTran = i;
+                    bestVariance = varianceSum;
+                    bestTran = i;
                 }
                 tbxDfracTransition.Text = i.ToString("0.00");
                 tbxRfracTransition.Text = i.ToString("0.00");
@@ -377,34 +375,34 @@ namespace OccRecover
                 }
             }
             //Calc the change of variance between neighbouring steps.
-            for (int i = 1; i < varChange.Count; i++)
+            for (int i = 1; i < stepVariance.Count; i++)
             {
-                changeDelta.Add(Math.Abs(varChange[i] - varChange[i - 1]));
+                changeDelta.Add(Math.Abs(stepVariance[i] - stepVariance[i - 1]));
             }
             // Below 1, pick the step with the smallest change of variance, capped at 1.
-            if ((testTran < 1) && (changeDelta.Count > 0))
+            if ((bestTran < 1) && (changeDelta.Count > 0))
             {
-                tempv = changeDelta[0];
-                tempI = 0;
+                minChange = changeDelta[0];
+                minChangeIndex = 0;
                 for (int j = 0; j < changeDelta.Count; j++)
                 {
-                    if (changeDelta[j] < tempv)
+                    if (changeDelta[j] < minChange)
                     {
-                        tempv = changeDelta[j];
-                        tempI = j;
+                        minChange = changeDelta[j];
+                        minChangeIndex = j;
                     }
                 }
                 // Same rule as in the D-only fit: the offset counts from zero in 0.05 steps and is
                 // capped at 1.
-                testTran = (tempI + 1) * 0.05;
-                if (testTran > 1) testTran = 1;
+                bestTran = (minChangeIndex + 1) * 0.05;
+                if (bestTran > 1) bestTran = 1;
 
             }
                 
-            this.DfractTransition = testTran;
-            this.RfractTransition = testTran;
-            tbxDfracTransition.Text = testTran.ToString("0.00");
-            tbxRfracTransition.Text = testTran.ToString("0.00");
+            this.DfractTransition = bestTran;
+            this.RfractTransition = bestTran;
+            tbxDfracTransition.Text = bestTran.ToString("0.00");
+            tbxRfracTransition.Text = bestTran.ToString("0.00");
             this.SolutionD = this.SubFrameReadingAdjust(SolutionD, SolutionA, SolutionB, SigmaA, SigmaB, DfractTransition, RfractTransition, tfDflag);
             // SolutionR is adjusted here with the shared transition, unlike the single-D fit,
             // which leaves R alone.
@@ -417,7 +415,7 @@ namespace OccRecover
 
         private void DoRFracTranFit()
         {
-            double bestVariance, testRtran, fitR_lowVal, fitR_highVal;
+            double bestVariance, bestRtran, fitR_lowVal, fitR_highVal;
             if (CbxManualOperation.Checked)
             {
                 fitR_lowVal = MinTranReadings;
@@ -434,20 +432,19 @@ namespace OccRecover
             this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, fitR_lowVal, fitR_lowVal, false);
             bestVariance = LastRvariance;
             //currentIntTranR is used as a best estimate of the whole-number transition value
-            testRtran = fitR_lowVal;
-            double tem;
-            List<double> varChange = new List<double>();
+            bestRtran = fitR_lowVal;
+            List<double> stepVariance = new List<double>();
             List<double> changeDelta = new List<double>();
             for (double i = fitR_lowVal; i <= fitR_highVal; i += 0.05)
             {
                 // DfractTransition is held fixed while R is searched. The D fit must therefore run
                 // first when both are wanted.
-                tem = this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, DfractTransition, i, false);
-                varChange.Add(LastRvariance);
+                this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, DfractTransition, i, false);
+                stepVariance.Add(LastRvariance);
                 if (LastRvariance < bestVariance)
                 {
                     bestVariance = LastRvariance;
-                    testRtran = i;
+                    bestRtran = i;
                 }
                 tbxRfracTransition.Text = i.ToString("0.00");
                 Application.DoEvents();
@@ -460,30 +457,30 @@ namespace OccRecover
                 }
             }
             //Calc the change of variance between neighbouring steps.
-            for (int i = 1; i < varChange.Count; i++)
+            for (int i = 1; i < stepVariance.Count; i++)
             {
-                changeDelta.Add(Math.Abs(varChange[i] - varChange[i - 1]));
+                changeDelta.Add(Math.Abs(stepVariance[i] - stepVariance[i - 1]));
             }
             // Below 1, pick the step with the smallest change of variance, capped at 1.
-            if ((testRtran < 1) && (changeDelta.Count > 0))
+            if ((bestRtran < 1) && (changeDelta.Count > 0))
             {
-                double tempv = changeDelta[0];
-                int tempI = 0;
+                double minChange = changeDelta[0];
+                int minChangeIndex = 0;
                 for (int j = 0; j < changeDelta.Count; j++)
                 {
-                    if (changeDelta[j] < tempv)
+                    if (changeDelta[j] < minChange)
                     {
-                        tempv = changeDelta[j];
-                        tempI = j;
+                        minChange = changeDelta[j];
+                        minChangeIndex = j;
                     }
                 }
 
                 // Same rule as in the D-only fit: the offset counts from zero in 0.05 steps and is
                 // capped at 1.
-                testRtran = (tempI + 1) * 0.05;
-                if (testRtran > 1) testRtran = 1;
+                bestRtran = (minChangeIndex + 1) * 0.05;
+                if (bestRtran > 1) bestRtran = 1;
             }
-            this.RfractTransition = testRtran;
+            this.RfractTransition = bestRtran;
             tbxRfracTransition.Text = this.RfractTransition.ToString("0.00");
             //Do the final adjustment.
             this.SolutionR = this.SubFrameReadingAdjust(SolutionR, SolutionA, SolutionB, SigmaA, SigmaB, DfractTransition, RfractTransition, false);
@@ -508,14 +505,8 @@ namespace OccRecover
             PLC.SetTranR = RtranVal;
             PLC.SetAtLeftEdge = SolutionIsAtLeftEdge;
             PLC.SetAtRightEdge = SolutionIsAtRightEdge;
-            double y1 = PLC.Yvalue(TestD);
-            double y2 = PLC.Yvalue(TestR);
-            double y3 = PLC.Yvalue(TestD - Delta);
-            double y4 = PLC.Yvalue(TestD + Delta);
-            double y5 = PLC.Yvalue(TestR - Delta);
-            double y6 = PLC.Yvalue(TestR + Delta);
             DoClearPaneButtonPush();
-            ((List<PointPair>)ListSig).Clear();
+            ListSig.Clear();
             // The model curve is sampled every 0.01 across the x range, replacing whatever is in
             // ListSig.
             for (double x = Xmin; x <= Xmax; x += 0.01)
@@ -523,7 +514,7 @@ namespace OccRecover
                 ListSig.Add( x, PLC.Yvalue(x) );
             }            
             GraphPane pane = this.ZedGraph.GraphPane;
-            LineItem MyCurve = pane.AddCurve("Event found", ListSig, Color.Black, SymbolType.Default);
+            pane.AddCurve("Event found", ListSig, Color.Black, SymbolType.Default);
             this.ZedGraph.AxisChange();
             this.ZedGraph.Invalidate();
         }
@@ -656,15 +647,14 @@ namespace OccRecover
                         eventSurfaceBrightness;
                     double snr = eventAmplitude / (2.0 * noise);
 
-                    int totReadings = duration;
                     // Fewer than 4 readings is rejected before computing a confidence level.
-                    if (totReadings < 4)
+                    if (duration < 4)
                     {
                         eData.SetLabelCL = "Event duration is too small: cannot calculate confidence level";
                         continue;
                     }
 
-                    string sConLevel = CalcConLevel(snr, totReadings);
+                    string sConLevel = CalcConLevel(snr, duration);
 
                     eData.SetLabelCL = "Detectability confidence level is " +
                         sConLevel + " @ SNR = " + snr.ToString("0.00");
@@ -909,17 +899,17 @@ namespace OccRecover
         {
             this.QuitTranTrials = false;
             this.RunningTranTrials = true;
-            int count, countNumber;
+            int trialsLeft, trialCount;
             try
             {
-                countNumber = int.Parse(tbxTranTrialCount.Text);
+                trialCount = int.Parse(tbxTranTrialCount.Text);
             }
             catch
             {
-                countNumber = 1;
+                trialCount = 1;
             }
-            if (countNumber < 1) countNumber = 1;
-            tbxTranTrialCount.Text = countNumber.ToString();
+            if (trialCount < 1) trialCount = 1;
+            tbxTranTrialCount.Text = trialCount.ToString();
             // Noise figures are locked so that the refits do not re-estimate noise from the
             // noise-added data.
             cbxLockNoiseFigures.Checked = true;
@@ -928,15 +918,15 @@ namespace OccRecover
             // We increment the trial number by one for every written trial
             int resultOutputNumber = 0;
             // Counts down. The text box shows the trials remaining, not the trial number.
-            for (count = countNumber; count > 0; --count)
+            for (trialsLeft = trialCount; trialsLeft > 0; --trialsLeft)
             {
                 Application.DoEvents();
                 if (QuitTranTrials)
                 {
-                    count = 0;
+                    trialsLeft = 0;
                     break;
                 }
-                TbxNoiseCount.Text = count.ToString();
+                TbxNoiseCount.Text = trialsLeft.ToString();
                 DoAddNoise();
                 DoCalcMaxFom();
                 // A quit during the fit skips writing, so a partly fitted trial never reaches the
@@ -948,7 +938,7 @@ namespace OccRecover
             if (QuitTranTrials)
                 TbxNoiseCount.Text = "quit";
             else
-                TbxNoiseCount.Text = count.ToString();
+                TbxNoiseCount.Text = trialsLeft.ToString();
         }
 
         //converts from solution color value to text description
