@@ -833,6 +833,9 @@ namespace OccRecover
 
     private void CbxDisableStartupHelp_CheckedChanged(object sender, EventArgs e)
     {
+      // The constructor sets these controls from the settings before the window is shown.
+      // Saving then would store the radio buttons' default before their settings are read.
+      if (!Visible) return;
       SaveStickySettings();
     }
 

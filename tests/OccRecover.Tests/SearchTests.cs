@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Collections.Generic;
 using System.Linq;
 using System.Drawing;
@@ -164,6 +165,25 @@ namespace OccRecover.Tests
             Assert.False(Reflect.Get<bool>(plot, "UserCanceledMaxFOMcalc"));
             Assert.Equal(0, Reflect.Get<int>(plot, "SolutionEvent"));
             plot.Dispose();
+        }
+
+        [Fact]
+        public void DisplayOptionsAreCarriedIntoTheNextAnalysisWindow()
+        {
+            ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(FormMain).Assembly
+                .GetType("OccRecover.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["lastDisplayA"] = true;
+            settings["lastDisplayT"] = false;
+            settings["lastDisplayFOM"] = true;
+            DataPlot plot = Analysis.Open(Analysis.LightCurve(300, 340));
+
+            Assert.True(Reflect.Get<CheckBox>(plot, "cbxDisplayA").Checked);
+            Assert.True(Reflect.Get<RadioButton>(plot, "rbtnDisplayFOM").Checked);
+            Assert.True((bool)settings["lastDisplayA"] && (bool)settings["lastDisplayFOM"]);
+            plot.Dispose();
+            settings["lastDisplayA"] = false;
+            settings["lastDisplayT"] = true;
+            settings["lastDisplayFOM"] = false;
         }
     }
 }
